@@ -1,0 +1,16 @@
+/*
+ * Plays FallSound once on this object's AudioSource when a collider tagged Player is reported.
+ */
+using UnityEngine;
+
+[System.Serializable]
+public class FallingToYourDeath : MonoBehaviour
+{
+    public AudioClip FallSound;
+
+    public virtual void OnColliderEnter(Collider info)
+    {
+       if (info.tag == "Player")
+       GetComponent<AudioSource>().PlayOneShot(FallSound);
+    }
+}

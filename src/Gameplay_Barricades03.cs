@@ -1,0 +1,36 @@
+/*
+ * Every Player entry into this trigger spawns two prefab copies with the trigger's rotation at
+ * random x, one at height 50 and one at 70, both at z 0.
+ */
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+[Serializable]
+public class Gameplay_Barricades03 : MonoBehaviour
+{
+    public GameObject prefab;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void OnTriggerEnter(Collider info)
+    {
+        if (info.tag == "Player")
+        {
+            for (int i = 0; i < 1; i++)
+            {
+                // Integer arguments use the int overload of Random.Range, which excludes the
+                // maximum, so x runs from 445 to 624.
+                Vector3 sploerty = new Vector3(UnityEngine.Random.Range(445, 625), 50f, UnityEngine.Random.Range(0f, 0f));
+                Instantiate(prefab, sploerty, this.transform.rotation);
+                for (int i1=0; i1<1; i1++)
+                {
+                    Vector3 sploerty1 = new Vector3(UnityEngine.Random.Range(445, 625), 70f, UnityEngine.Random.Range(0f, 0f));
+                    Instantiate(prefab, sploerty1, this.transform.rotation);
+                }
+                  }
+          }
+    }
+}

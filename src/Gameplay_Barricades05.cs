@@ -1,0 +1,36 @@
+/*
+ * Each Player entry into this trigger spawns two prefab copies with the trigger's rotation at
+ * random x, one at height 50 and one at 70, both at z 0.
+ */
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+[Serializable]
+public class Gameplay_Barricades05 : MonoBehaviour
+{
+    public GameObject prefab;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void OnTriggerEnter(Collider info)
+    {
+        if (info.tag == "Player")
+        {
+            for (int i = 0; i < 1; i++)
+            {
+                // Random.Range with ints excludes its upper bound, so x is a whole number from 845
+                // to 1024.
+                Vector3 sploerty = new Vector3(UnityEngine.Random.Range(845, 1025), 50f, UnityEngine.Random.Range(0f, 0f));
+                Instantiate(prefab, sploerty, this.transform.rotation);
+                for (int i1=0; i1<1; i1++)
+                {
+                    Vector3 sploerty1 = new Vector3(UnityEngine.Random.Range(845, 1025), 70f, UnityEngine.Random.Range(0f, 0f));
+                    Instantiate(prefab, sploerty1, this.transform.rotation);
+                }
+                  }
+          }
+    }
+}

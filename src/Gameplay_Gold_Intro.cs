@@ -1,0 +1,29 @@
+/*
+ * Spawns one prefab copy each time the Player enters this trigger, at height 42, z 0, and a random
+ * whole-number x from 150 to 224.
+ */
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+[Serializable]
+public class Gameplay_Gold_Intro : MonoBehaviour
+{
+    public GameObject prefab;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void OnTriggerEnter(Collider info)
+    {
+        if (info.tag == "Player")
+        {
+            for (int i = 0; i < 1; i++)
+            {
+                Vector3 sploerty = new Vector3(UnityEngine.Random.Range(150, 225), 42f, UnityEngine.Random.Range(0f, 0f));
+                Instantiate(prefab, sploerty, this.transform.rotation);
+                  }
+          }
+    }
+}

@@ -1,0 +1,24 @@
+/*
+ * Shows level buttons based on the shared static score: Level 3 when it is above 2, Level 4 when
+ * it is above 4. Clicking a button loads that scene.
+ */
+using UnityEngine;
+
+[System.Serializable]
+public class LevelUnlockingUsingGems : MonoBehaviour {
+
+[System.NonSerialized]
+public static int score;
+
+	void Main () {
+	if ( score > 2) 
+	 if(GUI.Button(new Rect(100, 175, 110, 25), "Level 3")) {
+	 Application.LoadLevel("1.3");
+	 }
+	
+		if ( score > 4) 
+			 if(GUI.Button(new Rect(100, 205, 110, 25), "Level 4")) {
+			 Application.LoadLevel("1.4");
+			 }
+	}
+}

@@ -1,0 +1,32 @@
+/*
+ * At start, places three prefab copies at x 50–424 and y 62–64: one at z 7–13 and two deeper, at z
+ * 16–39.
+ */
+using UnityEngine;
+
+[System.Serializable]
+public class Random_CaveFormations_001 : MonoBehaviour {
+
+	public GameObject prefab;
+
+	void Start () {
+		
+		
+		for (int i = 0; i < 1; i++) {
+		
+		Vector3 prefabPos = new Vector3(Random.Range(50,425) ,Random.Range(62,65),Random.Range(7,14));
+		Instantiate(prefab, prefabPos, transform.rotation);
+
+		}
+		
+			
+		
+		for (int i = 0; i < 2; i++) {
+		
+		Vector3 prefabPos = new Vector3(Random.Range(50,425) ,Random.Range(62,65),Random.Range(16,40));
+		Instantiate(prefab, prefabPos, transform.rotation);
+
+		}
+		
+	}
+}

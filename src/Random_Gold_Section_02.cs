@@ -1,0 +1,34 @@
+/*
+ * When the Player enters, spawns four prefab copies. Each of two passes places one at y 50 (x
+ * 245–424) and one higher, at y 70 (x 270–399).
+ */
+using UnityEngine;
+
+[System.Serializable]
+public class Random_Gold_Section_02 : MonoBehaviour {
+
+	public GameObject prefab;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	void OnTriggerEnter(Collider info) {
+	if (info.tag == "Player") {
+	
+		for (int i = 0; i < 2; i++) {
+		
+		Vector3 prefab12Pos = new Vector3(Random.Range(245,425) ,50,0);
+		Instantiate(prefab, prefab12Pos, transform.rotation);
+		
+		for (int j = 0; j < 1; j++) {
+		
+		Vector3 prefab21Pos = new Vector3(Random.Range(270,400) ,70,Random.Range(0,0));
+		Instantiate(prefab, prefab21Pos, transform.rotation);
+		}
+	
+		}
+	}
+}
+}

@@ -1,0 +1,24 @@
+#pragma warning disable 109
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class pickupwave : MonoBehaviour
+{
+	private float yPosition;
+	public virtual void Start()
+	{
+		yPosition = this.transform.position.y;
+	}
+	public virtual void Update()
+	{
+		if (Time.timeScale == 1)
+		{
+			this.transform.position = new Vector3(this.transform.position.x, yPosition + Mathf.Sin(Time.time * 4) / 0.45f, this.transform.position.z);
+		}
+	}
+	public virtual void Main()
+	{
+	}
+}

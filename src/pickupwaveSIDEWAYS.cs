@@ -1,0 +1,24 @@
+#pragma warning disable 109
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class pickupwaveSIDEWAYS : MonoBehaviour
+{
+	private float xPosition;
+	public virtual void Start()
+	{
+		xPosition = this.transform.position.x;
+	}
+	public virtual void Update()
+	{
+		if (Time.timeScale == 1)
+		{
+			this.transform.position = new Vector3(xPosition + Mathf.Sin(Time.time * 4) / 0.45f, this.transform.position.y, this.transform.position.z);
+		}
+	}
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,27 @@
+// Stand-in for the Unity engine: game time, advanced by Engine.Step and scaled by timeScale.
+namespace UnityEngine
+{
+	public static class Time
+	{
+		internal static double precise;
+
+		public static float timeScale = 1f;
+
+		public static float deltaTime { get; private set; }
+
+		public static float time { get { return (float)precise; } }
+
+		internal static void Advance(float step)
+		{
+			deltaTime = step * timeScale;
+			precise += deltaTime;
+		}
+
+		internal static void Reset()
+		{
+			precise = 0;
+			deltaTime = 0f;
+			timeScale = 1f;
+		}
+	}
+}

@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts from an empty scene, fresh statics and a prefs file of its own.</summary>
+public abstract class EngineTest : IDisposable
+{
+	readonly string prefsFile = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
+
+	protected EngineTest()
+	{
+		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefsFile);
+		Engine.Reset();
+		ScoreCurrentScore.currentScore = 0;
+		ScoreManagerGems.highscore = 0;
+		ScoreManagerHighscore.highscore = 0;
+		playerhealth.health = 3;
+	}
+
+	public void Dispose() { File.Delete(prefsFile); }
+
+	/// <summary>An object in the scene with the given tag and the components that the scripts fetch.</summary>
+	protected static GameObject Thing(string name, string tag = "Untagged", float x = 0, float y = 0)
+	{
+		var go = new GameObject(name) { tag = tag };
+		go.transform.position = new Vector3(x, y, 0);
+		go.AddComponent<Collider>();
+		go.AddComponent<Rigidbody>();
+		go.AddComponent<Renderer>();
+		go.AddComponent<AudioSource>();
+		return go;
+	}
+
+	protected static Collider Touching(string tag) { return Thing("other", tag).GetComponent<Collider>(); }
+
+	/// <summary>A prefab with a Rigidbody and Renderer, as the spawned things have.</summary>
+	protected static GameObject Prefab(string name)
+	{
+		var go = Engine.Prefab(name);
+		go.AddComponent<Rigidbody>();
+		go.AddComponent<Renderer>();
+		return go;
+	}
+
+	protected static void Seconds(float seconds) { Engine.Step((int)Math.Round(seconds / Engine.frameStep)); }
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class PickupTests : EngineTest
+{
+	[Fact]
+	public void CoinTouchedByPlayerScoresHidesAndGoes()
+	{
+		var display = new GameObject("score");
+		display.AddComponent<Text>();
+		display.AddComponent<ScoreCurrentScore>();
+		var coin = Thing("coin");
+		var pickup = coin.AddComponent<CoinPickup>();
+		pickup.coinEffect = Prefab("sparkle").transform;
+		pickup.coinSound = new AudioClip("coin");
+
+		coin.SendMessage("OnTriggerEnter", Touching("Player"));
+
+		Assert.Equal(111, ScoreCurrentScore.currentScore);
+		Assert.False(coin.GetComponent<Renderer>().enabled);
+		Assert.Equal((pickup.coinSound, 0.75f), coin.GetComponent<AudioSource>().played[0]);
+		Assert.NotNull(GameObject.Find("sparkle(Clone)"));
+		Engine.Step();
+		Assert.Equal("111", display.GetComponent<Text>().text);
+		Seconds(0.26f);
+		Assert.True(coin != null);
+		Seconds(0.04f);
+		Assert.True(coin == null);
+		Seconds(1f);
+		Assert.Null(GameObject.Find("sparkle(Clone)"));
+	}
+
+	[Fact]
+	public void CoinTouchedByAnotherTagChangesNothing()
+	{
+		var coin = Thing("coin");
+		coin.AddComponent<CoinPickup>();
+
+		coin.SendMessage("OnTriggerEnter", Touching("enemy"));
+		Seconds(1f);
+
+		Assert.Equal(0, ScoreCurrentScore.currentScore);
+		Assert.True(coin.GetComponent<Renderer>().enabled);
+		Assert.True(coin != null);
+	}
+}

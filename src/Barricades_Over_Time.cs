@@ -20,7 +20,7 @@ public class Barricades_Over_Time : MonoBehaviour {
 		}
 
 		if (info.tag == "increase02") {
-			for (int i = 0; i < 0; i++) {
+			for (int i = 0; i < 1; i++) {
 				var position = new Vector3 (Random.Range (245, 425), 55f, Random.Range (0f, 0f));
 				UnityEngine.Object.Instantiate (this.prefab, position, this.transform.rotation);
 			}
@@ -34,7 +34,7 @@ public class Barricades_Over_Time : MonoBehaviour {
 		}
 
 		if (info.tag == "increase04") {
-			for (int i = 0; i < 0; i++) {
+			for (int i = 0; i < 1; i++) {
 				var position = new Vector3 (Random.Range (645, 825), 55f, Random.Range (0f, 0f));
 				UnityEngine.Object.Instantiate (this.prefab, position, this.transform.rotation);
 			}

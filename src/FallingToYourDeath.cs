@@ -8,7 +8,7 @@ public class FallingToYourDeath : MonoBehaviour
 {
     public AudioClip FallSound;
 
-    public virtual void OnColliderEnter(Collider info)
+    public virtual void OnTriggerEnter(Collider info)
     {
        if (info.tag == "Player")
        GetComponent<AudioSource>().PlayOneShot(FallSound);

@@ -424,7 +424,7 @@ public class shooter : MonoBehaviour
 		{
 			direction = false;
 		}
-		if (distance < 16f && ydistance < 8f)
+		if (distance < 160f && ydistance < 80f)
 		{
 			counter += Time.deltaTime * frameRate;
 			if (distance > 90f && distance < 160f)

@@ -39,10 +39,10 @@ public class grounder : MonoBehaviour {
 		zdistance = target.transform.position.z - transform.position.z;
 		
 		if(!(distance >= 0))
-			distance *= 50;
+			distance *= -1;
 		
 		if(!(zdistance >= 0))
-			zdistance *= 50;
+			zdistance *= -1;
 		
 		if(!(distance >= 8) && !(zdistance >= 8))
 		  {

@@ -34,6 +34,9 @@ public abstract class EngineTest : IDisposable
 		return go;
 	}
 
+	/// <summary>The player, as the enemies and camera find it: named "player", tagged Player.</summary>
+	protected static GameObject Player(float x = 0, float y = 0) { return Thing("player", "Player", x, y); }
+
 	protected static Collider Touching(string tag) { return Thing("other", tag).GetComponent<Collider>(); }
 
 	/// <summary>A prefab with a Rigidbody and Renderer, as the spawned things have.</summary>

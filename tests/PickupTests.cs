@@ -44,4 +44,22 @@ public class PickupTests : EngineTest
 		Assert.True(coin.GetComponent<Renderer>().enabled);
 		Assert.True(coin != null);
 	}
+
+	[Fact]
+	public void GemScores333AndAGemSavedAsCollectedRemovesItselfWhenItWakes()
+	{
+		var gem = Prefab("gem");
+		gem.AddComponent<AudioSource>();
+		var pickup = gem.AddComponent<GemPickup>();
+		pickup.coinEffect = Prefab("sparkle").transform;
+		var live = (GameObject)Object.Instantiate(gem);
+		live.SendMessage("OnTriggerEnter", Touching("Player"));
+		Assert.Equal(333, ScoreCurrentScore.currentScore);
+
+		pickup.wasCollected = true;
+		var saved = (GameObject)Object.Instantiate(gem);
+		Engine.Step();
+		Assert.True(saved == null);
+		Assert.True(live != null);
+	}
 }

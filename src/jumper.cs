@@ -31,7 +31,7 @@ public class jumper : MonoBehaviour {
 
 	public virtual void Start ()
 	{
-		target = GameObject.Find("Player");
+		target = GameObject.Find("player");
 		var targets = GameObject.FindGameObjectsWithTag("enemy");
 		for (int i = 0, count = targets.Length; i < count; i++)
 		  {

@@ -38,7 +38,7 @@ public class slider : MonoBehaviour
 
 	public virtual void Start()
 	{
-		target = GameObject.Find("Player");
+		target = GameObject.Find("player");
 	}
 
 	public virtual void Update()

@@ -63,7 +63,7 @@ public class stonemonster : MonoBehaviour
 
 	public virtual void Start()
 	{
-		target = GameObject.Find("Player");
+		target = GameObject.Find("player");
 	}
 
 	public virtual void Update()

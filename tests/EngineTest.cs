@@ -48,5 +48,28 @@ public abstract class EngineTest : IDisposable
 		return go;
 	}
 
+	/// <summary>Adds the behaviour and fills its empty prefab, clip and texture fields, as the inspector would.</summary>
+	protected static T Furnished<T>(GameObject go) where T : MonoBehaviour, new()
+	{
+		var behaviour = go.AddComponent<T>();
+		foreach (var field in typeof(T).GetFields())
+		{
+			if (field.GetValue(behaviour) != null)
+				continue;
+			if (field.FieldType == typeof(GameObject))
+				field.SetValue(behaviour, Prefab(field.Name));
+			else if (field.FieldType == typeof(Transform))
+				field.SetValue(behaviour, Prefab(field.Name).transform);
+			else if (field.FieldType == typeof(AudioClip))
+				field.SetValue(behaviour, new AudioClip(field.Name));
+			else if (field.FieldType == typeof(Texture))
+				field.SetValue(behaviour, new Texture(field.Name));
+		}
+		return behaviour;
+	}
+
+	/// <summary>The live clones of the named prefab.</summary>
+	protected static GameObject[] Clones(string name) { return Array.FindAll(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == name + "(Clone)"); }
+
 	protected static void Seconds(float seconds) { Engine.Step((int)Math.Round(seconds / Engine.frameStep)); }
 }

@@ -119,7 +119,7 @@ public class HealthTests : EngineTest
 
 		Assert.Equal(1, playerhealth.health);
 		Assert.Equal(1f, Time.timeScale);
-		Assert.Equal(2, GameObject.FindGameObjectsWithTag("Untagged").Count(g => g.name == "revive(Clone)"));
+		Assert.Equal(2, Clones("revive").Length);
 		Assert.False(health.continueCanvas.enabled);
 		Assert.False(health.ContinueScreenPanelCanvas.enabled);
 	}

@@ -86,7 +86,7 @@ namespace UnityEngine
 						b.Call("OnGUI", null);
 				inGUI = false;
 				click = null;
-				foreach (var due in destroys.Where(d => d.at <= Time.precise + 1e-4).ToList())
+				foreach (var due in destroys.Where(d => d.at <= Time.precise + 1e-6).ToList())
 				{
 					destroys.Remove(due);
 					due.target.RemoveNow();
@@ -121,7 +121,7 @@ namespace UnityEngine
 		{
 			switch (co.waitingFor)
 			{
-				case double at: return Time.precise + 1e-4 >= at;
+				case double at: return Time.precise + 1e-6 >= at;
 				case int readyFrame: return frame >= readyFrame;
 				case Coroutine other: return other.done;
 				default: return true;

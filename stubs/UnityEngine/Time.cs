@@ -14,7 +14,8 @@ namespace UnityEngine
 		internal static void Advance(float step)
 		{
 			deltaTime = step * timeScale;
-			precise += deltaTime;
+			// Summed in doubles, rounded past float's precision, so long schedules don't drift.
+			precise += System.Math.Round((double)deltaTime, 7);
 		}
 
 		internal static void Reset()

@@ -15,7 +15,7 @@ public class SpawnTests : EngineTest
 		Engine.Step();
 
 		trigger.SendMessage("OnTriggerEnter", Touching("enemy"));
-		Assert.Empty(GameObject.FindGameObjectsWithTag("Untagged").Where(g => g.name.StartsWith("section")));
+		Assert.DoesNotContain(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name.StartsWith("section"));
 		for (int i = 0; i < 60; i++)
 			trigger.SendMessage("OnTriggerEnter", Touching("Player"));
 

@@ -86,7 +86,7 @@ namespace UnityEngine
 						b.Call("OnGUI", null);
 				inGUI = false;
 				click = null;
-				foreach (var due in destroys.Where(d => d.at <= Time.precise + 1e-6).ToList())
+				foreach (var due in destroys.Where(d => Due(d.at)).ToList())
 				{
 					destroys.Remove(due);
 					due.target.RemoveNow();
@@ -98,6 +98,9 @@ namespace UnityEngine
 		{
 			return objects.ToList().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 		}
+
+		/// <summary>Whether game time has reached a moment, give or take what floats lose.</summary>
+		static bool Due(double at) { return Time.precise + 1e-6 >= at; }
 
 		internal static void ScheduleDestroy(Object target, double at) { destroys.Add((target, at)); }
 
@@ -121,7 +124,7 @@ namespace UnityEngine
 		{
 			switch (co.waitingFor)
 			{
-				case double at: return Time.precise + 1e-6 >= at;
+				case double at: return Due(at);
 				case int readyFrame: return frame >= readyFrame;
 				case Coroutine other: return other.done;
 				default: return true;

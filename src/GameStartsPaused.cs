@@ -1,5 +1,5 @@
 /*
- * Sets time scale to zero at start, then sets it back to one after a short wait.
+ * Sets time scale to zero at start, then sets it back to one after a short wait in real time.
  */
 using UnityEngine;
 using System.Collections;
@@ -10,7 +10,7 @@ public class GameStartsPaused : MonoBehaviour
     public virtual IEnumerator Start()
     {
         Time.timeScale = 0f;
-        yield return new WaitForSeconds(.0001f);
+        yield return new WaitForSecondsRealtime(.0001f);
         Time.timeScale = 1f;
     }
     

@@ -1,6 +1,6 @@
 /*
- * Update adds elapsed seconds to jumpCounter every frame. Main zeroes it and sets the Rigidbody's
- * upward velocity to 50 for qualifying touches.
+ * Update adds elapsed seconds to jumpCounter every frame. FixedUpdate zeroes it and sets the Rigidbody's
+ * upward velocity to 50 for qualifying touches, each physics step.
  */
 using UnityEngine;
 
@@ -18,7 +18,7 @@ public class Player_Double_Jump : MonoBehaviour {
 	jumpCounter = jumpCounter + Time.deltaTime;
 	}
 
-	void Main () {
+	void FixedUpdate () {
           
 				  jumpCounter = 0;
 		        

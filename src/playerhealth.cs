@@ -95,6 +95,7 @@ public class playerhealth : MonoBehaviour
 
 
 			string lvlName = Application.loadedLevelName;
+			Time.timeScale = 1;
 			Application.LoadLevel(lvlName);
 		}
 	}

@@ -123,18 +123,18 @@ public class playerhealth_BACKUP_ONLY_IN_CASE_I_SCREW_UP : MonoBehaviour {
             dead = false;
             GetComponent<Renderer>().enabled = true;
 
-            yield return new WaitForSeconds(2);
+            yield return new WaitForSecondsRealtime(2);
             
             continueCanvas.enabled = false;
             ContinueScreenPanelCanvas.enabled = false;
 
-            yield return new WaitForSeconds(1);
+            yield return new WaitForSecondsRealtime(1);
 
             adCanvas.enabled = true;
             AdPanelCanvas.enabled = true;
 
             string lvlName = Application.loadedLevelName;
-            
+            Time.timeScale = 1;
             Application.LoadLevel (lvlName);
         }
     }

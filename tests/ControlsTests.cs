@@ -153,12 +153,15 @@ public class ControlsTests : EngineTest
 	}
 
 	[Fact]
-	public void DoubleJumpTouchAtLoadThrowsUp()
+	public void DoubleJumpTouchThrowsUp()
 	{
 		var player = Player();
-		Engine.touches.Add(new Touch(100, 100));
 		player.AddComponent<Player_Double_Jump>();
+		Engine.Step();
+		Assert.Equal(0f, Velocity(player).y);
 
+		Engine.touches.Add(new Touch(100, 100));
+		Engine.Step();
 		Assert.Equal(50f, Velocity(player).y);
 	}
 }

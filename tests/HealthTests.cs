@@ -111,6 +111,33 @@ public class HealthTests : EngineTest
 	}
 
 	[Fact]
+	public void BackupDeathShowsTheContinueScreenInRealTimeThenReloadsAtFullSpeed()
+	{
+		var backup = Thing("backup", "Player", 0, 21);
+		var controls = backup.AddComponent<playercontrols>();
+		backup.AddComponent<playerweapons>();
+		var backupHealth = Furnished<playerhealth_BACKUP_ONLY_IN_CASE_I_SCREW_UP>(backup);
+		(backupHealth.heart1, backupHealth.heart2, backupHealth.heart3, backupHealth.heart4) = (health.heart1, health.heart2, health.heart3, health.heart4);
+		(backupHealth.continueCanvas, backupHealth.ContinueScreenPanelCanvas) = (health.continueCanvas, health.ContinueScreenPanelCanvas);
+		(backupHealth.adCanvas, backupHealth.AdPanelCanvas) = (health.adCanvas, health.AdPanelCanvas);
+		backupHealth.health = 1;
+		backup.SendMessage("OnTriggerStay", Touching("spikes"));
+		Assert.False(controls.enabled);
+		Assert.NotNull(GameObject.Find("deathAnim(Clone)"));
+
+		Seconds(3.2f);
+		Assert.Equal(0f, Time.timeScale);
+		Assert.True(health.continueCanvas.enabled);
+		Seconds(2.1f);
+		Assert.False(health.continueCanvas.enabled);
+		Assert.True(backup != null);
+		Seconds(1.1f);
+		Assert.True(backup == null);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal("Level1.1", Application.loadedLevelName);
+	}
+
+	[Fact]
 	public void ContinueRevivesWithOneHeart()
 	{
 		playerhealth.health = 0;
@@ -125,13 +152,14 @@ public class HealthTests : EngineTest
 	}
 
 	[Fact]
-	public void BelowY18TheLevelReloads()
+	public void BelowY18TheLevelReloadsAtFullSpeed()
 	{
 		player.transform.position = new Vector3(0, 17, 0);
 		Engine.Step();
 
 		Assert.True(player == null);
-		Assert.Equal(0.01f, Time.timeScale);
+		Assert.Equal("Level1.1", Application.loadedLevelName);
+		Assert.Equal(1f, Time.timeScale);
 		Assert.True(health.adCanvas.enabled);
 	}
 }

@@ -48,13 +48,12 @@ public class TimeTests : EngineTest
 	}
 
 	[Fact]
-	public void GameStartsPausedAndResumesOnceTimeRunsAgain()
+	public void GameStartsPausedThenResumesAfterAShortRealWait()
 	{
 		new GameObject("start").AddComponent<GameStartsPaused>();
-		Seconds(2f);
+		Engine.Step();
 		Assert.Equal(0f, Time.timeScale);
 
-		Time.timeScale = 0.5f;
 		Engine.Step();
 		Assert.Equal(1f, Time.timeScale);
 	}

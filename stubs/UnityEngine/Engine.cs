@@ -125,6 +125,7 @@ namespace UnityEngine
 			switch (co.waitingFor)
 			{
 				case double at: return Due(at);
+				case (WaitForSecondsRealtime _, double at): return Time.realtime + 1e-6 >= at;
 				case int readyFrame: return frame >= readyFrame;
 				case Coroutine other: return other.done;
 				default: return true;
@@ -141,6 +142,7 @@ namespace UnityEngine
 			switch (co.routine.Current)
 			{
 				case WaitForSeconds wait: co.waitingFor = Time.precise + wait.seconds; break;
+				case WaitForSecondsRealtime wait: co.waitingFor = (wait, Time.realtime + wait.seconds); break;
 				case Coroutine other: co.waitingFor = other; break;
 				case IEnumerator nested: co.waitingFor = Run(co.owner, nested); break;
 				default: co.waitingFor = frame + 1; break;

@@ -73,4 +73,12 @@ namespace UnityEngine
 
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
+
+	/// <summary>A wait in real seconds, which time scale does not slow.</summary>
+	public sealed class WaitForSecondsRealtime
+	{
+		internal readonly float seconds;
+
+		public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; }
+	}
 }

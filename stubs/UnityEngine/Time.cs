@@ -4,6 +4,8 @@ namespace UnityEngine
 	public static class Time
 	{
 		internal static double precise;
+		/// <summary>Seconds of frame steps taken, whatever the time scale.</summary>
+		internal static double realtime;
 
 		public static float timeScale = 1f;
 
@@ -14,6 +16,7 @@ namespace UnityEngine
 		internal static void Advance(float step)
 		{
 			deltaTime = step * timeScale;
+			realtime += step;
 			// Summed in doubles, rounded past float's precision, so long schedules don't drift.
 			precise += System.Math.Round((double)deltaTime, 7);
 		}
@@ -21,6 +24,7 @@ namespace UnityEngine
 		internal static void Reset()
 		{
 			precise = 0;
+			realtime = 0;
 			deltaTime = 0f;
 			timeScale = 1f;
 		}

@@ -15,6 +15,7 @@ public class playercontrols : MonoBehaviour
 	private System.Boolean onGround;
 	private RaycastHit hit;
 	private System.Single jumpCounter;
+	private System.Boolean boosting;
 
 	public playercontrols()
 	{
@@ -149,18 +150,19 @@ public class playercontrols : MonoBehaviour
 					}
 				}
 			}
-			if (!(transform.position.y >= fallLimit))
-			{
-				String levelName = Application.loadedLevelName;
-				Application.LoadLevel(levelName);
-			}
+		}
+		if (!(transform.position.y >= fallLimit))
+		{
+			String levelName = Application.loadedLevelName;
+			Application.LoadLevel(levelName);
 		}
 	}
 
 	public IEnumerator OnTriggerStay(Collider info)
 	{
-		if (info.tag == "mushroom" && GetComponent<Rigidbody>().velocity.x < 40)
+		if (info.tag == "mushroom" && GetComponent<Rigidbody>().velocity.x < 40 && !boosting)
 		{
+			boosting = true;
 			System.Single[] speeds =
 			{
 				35, 35, 35, 35, 35, 35, 35, 35, 35, 35,
@@ -176,6 +178,7 @@ public class playercontrols : MonoBehaviour
 				velocity.x = speeds[i];
 				GetComponent<Rigidbody>().velocity = velocity;
 			}
+			boosting = false;
 		}
 	}
 
@@ -188,6 +191,7 @@ public class playercontrols : MonoBehaviour
 			velocity.y = springSpeed;
 			GetComponent<Rigidbody>().velocity = velocity;
 		}
+		StartCoroutine(OnTriggerHit(other));
 	}
 
 	public IEnumerator OnTriggerHit(Collider other)

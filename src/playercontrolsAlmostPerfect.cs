@@ -24,6 +24,8 @@ public class playercontrolsAlmostPerfect : MonoBehaviour
     private RaycastHit hit;
 
     private float jumpCounter;
+
+    private bool boosting;
     
     public playercontrolsAlmostPerfect()
     {
@@ -36,7 +38,7 @@ public class playercontrolsAlmostPerfect : MonoBehaviour
     {
         bool active = true;
         jumpCounter += Time.deltaTime;
-        if (Physics.Raycast(transform.position - new Vector3(0f, 0.25f, 0f), new Vector3(0f, -1f, 0f), out hit) && hit.transform.tag == "track") onGround = true;
+        if (Physics.Raycast(transform.position - new Vector3(0f, 0.25f, 0f), new Vector3(0f, -1f, 0f), out hit) && hit.transform.tag == "track" && hit.distance < 1.34f) onGround = true;
         if (Input.GetKey("a") || Input.GetKey("d") || Input.GetKey("left") || Input.GetKey("right"))
         {
             if (Input.GetKey("a") || Input.GetKey("left"))
@@ -143,7 +145,7 @@ public class playercontrolsAlmostPerfect : MonoBehaviour
                             Vector3 touchDoubleJump = GetComponent<Rigidbody>().velocity;
                             touchDoubleJump.y = 22;
                             GetComponent<Rigidbody>().velocity = touchDoubleJump;
-                            if (!(jumpCounter <= 0.3f) && !(hit.distance <= 1.35f) && isJumping == active)
+                            if (!(jumpCounter <= 0.3f) && (!(hit.distance <= 1.35f) || hit.transform == null) && isJumping == active)
                             {
                                 GetComponent<AudioSource>().PlayOneShot(jumpSound, 2f);
                                 GetComponent<AudioSource>().PlayOneShot(jumpTwiceSound, 0.65f);
@@ -156,11 +158,11 @@ public class playercontrolsAlmostPerfect : MonoBehaviour
                     }
                 }
             }
-            if (!(transform.position.y >= fallLimit))
-            {
-                string levelName = Application.loadedLevelName;
-                Application.LoadLevel(levelName);
-            }
+        }
+        if (!(transform.position.y >= fallLimit))
+        {
+            string levelName = Application.loadedLevelName;
+            Application.LoadLevel(levelName);
         }
     }
 
@@ -168,8 +170,9 @@ public class playercontrolsAlmostPerfect : MonoBehaviour
     {
         if (info.tag == "mushroom")
         {
-            if (GetComponent<Rigidbody>().velocity.x < 40)
+            if (GetComponent<Rigidbody>().velocity.x < 40 && !boosting)
             {
+                boosting = true;
                 int[] boostSpeeds =
                 {
                     35, 35, 35, 35, 35, 35, 35, 35, 35, 35,
@@ -188,6 +191,7 @@ public class playercontrolsAlmostPerfect : MonoBehaviour
                     boost.x = boostSpeeds[i];
                     GetComponent<Rigidbody>().velocity = boost;
                 }
+                boosting = false;
             }
         }
     }
@@ -200,6 +204,7 @@ public class playercontrolsAlmostPerfect : MonoBehaviour
             bounce.y = 42;
             GetComponent<Rigidbody>().velocity = bounce;
         }
+        StartCoroutine(OnTriggerHit(other));
     }
 
     public virtual IEnumerator OnTriggerHit(Collider other)

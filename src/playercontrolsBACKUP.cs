@@ -83,9 +83,8 @@ public class playercontrolsBACKUP : MonoBehaviour
 				GetComponent<Rigidbody>().velocity = velocity;
 			}
 			
-			// The ray starts 0.25 below the object's origin and points straight down. Jumping and
-			// the fall check below run only when this ray hits something and no direction key is
-			// held.
+			// The ray starts 0.25 below the object's origin and points straight down. Jumping runs
+			// only when this ray hits something and no direction key is held.
 			if (Physics.Raycast (transform.position - new Vector3 (0, 0.25f, 0), new Vector3 (0, -1, 0), out hit)) {
 				// A hit distance under 1.14 means the ground is within 1.39 units of the origin.
 				if (Physics.Raycast (transform.position - new Vector3 (0, 0.25f, 0), new Vector3 (0, -1, 0), out hit) && hit.distance < 1.14f && Input.GetKey ("space") && hit.transform.tag != "spikes" && hit.transform.tag != "enemy") {
@@ -121,13 +120,13 @@ public class playercontrolsBACKUP : MonoBehaviour
 						}
 					}
 				}
-				
-				if (transform.position.y < fallLimit) {
-					// Reloads the active scene by name, which resets the whole level.
-					string levelName = Application.loadedLevelName;
-					Application.LoadLevel (levelName);
-				}
 			}
+		}
+		
+		if (transform.position.y < fallLimit) {
+			// Reloads the active scene by name, which resets the whole level.
+			string levelName = Application.loadedLevelName;
+			Application.LoadLevel (levelName);
 		}
 	}
 

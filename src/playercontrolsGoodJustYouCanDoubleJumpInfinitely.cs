@@ -16,6 +16,7 @@ public class playercontrolsGoodJustYouCanDoubleJumpInfinitely : MonoBehaviour
 	bool isJumping;
 	RaycastHit hit;
 	float jumpCounter;
+	bool boosting;
 	public playercontrolsGoodJustYouCanDoubleJumpInfinitely()
 	{
 		walkSpeed = 14;
@@ -82,7 +83,7 @@ public class playercontrolsGoodJustYouCanDoubleJumpInfinitely : MonoBehaviour
 					GetComponent<Rigidbody>().velocity = WithY(GetComponent<Rigidbody>().velocity, 22);
 					if (jumpCounter > 0.3f)
 					{
-						if (hit.distance > 1.35f)
+						if (hit.distance > 1.35f || hit.transform == null)
 						{
 							if (isJumping == true)
 							{
@@ -125,11 +126,11 @@ public class playercontrolsGoodJustYouCanDoubleJumpInfinitely : MonoBehaviour
 								GetComponent<Rigidbody>().velocity = WithY(GetComponent<Rigidbody>().velocity, 22);
 								if (jumpCounter > 0.3f)
 								{
-									if (hit.distance > 1.35f)
+									if (hit.distance > 1.35f || hit.transform == null)
 									{
 										if (isJumping == true)
 										{
-											if (hit.transform.tag != "track")
+											if (hit.transform == null || hit.transform.tag != "track")
 											{
 												GetComponent<AudioSource>().PlayOneShot(jumpSound, 2f);
 												GetComponent<AudioSource>().PlayOneShot(jumpTwiceSound, 0.65f);
@@ -145,20 +146,21 @@ public class playercontrolsGoodJustYouCanDoubleJumpInfinitely : MonoBehaviour
 					}
 				}
 			}
-			if (transform.position.y < fallLimit)
-			{
-				string level;
-				level = Application.loadedLevelName;
-				Application.LoadLevel(level);
-			}
+		}
+		if (transform.position.y < fallLimit)
+		{
+			string level;
+			level = Application.loadedLevelName;
+			Application.LoadLevel(level);
 		}
 	}
 	public virtual  IEnumerator OnTriggerStay(Collider info)
 	{
 		if (info.tag == "mushroom")
 		{
-			if (GetComponent<Rigidbody>().velocity.x < 40)
+			if (GetComponent<Rigidbody>().velocity.x < 40 && !boosting)
 			{
+				boosting = true;
 				GetComponent<Rigidbody>().velocity = WithX(GetComponent<Rigidbody>().velocity, 35);
 				yield return new WaitForSeconds(0.1f);
 				GetComponent<Rigidbody>().velocity = WithX(GetComponent<Rigidbody>().velocity, 35);
@@ -228,6 +230,7 @@ public class playercontrolsGoodJustYouCanDoubleJumpInfinitely : MonoBehaviour
 				GetComponent<Rigidbody>().velocity = WithX(GetComponent<Rigidbody>().velocity, 24);
 				yield return new WaitForSeconds(0.1f);
 				GetComponent<Rigidbody>().velocity = WithX(GetComponent<Rigidbody>().velocity, 24);
+				boosting = false;
 			}
 		}
 	}
@@ -235,6 +238,7 @@ public class playercontrolsGoodJustYouCanDoubleJumpInfinitely : MonoBehaviour
 	{
 		if (other.tag == "spring")
 			GetComponent<Rigidbody>().velocity = WithY(GetComponent<Rigidbody>().velocity, 42);
+		StartCoroutine(OnTriggerHit(other));
 	}
 	public virtual  IEnumerator OnTriggerHit(Collider other)
 	{

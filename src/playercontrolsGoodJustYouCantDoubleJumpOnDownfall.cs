@@ -15,13 +15,14 @@ public class playercontrolsGoodJustYouCantDoubleJumpOnDownfall : MonoBehaviour
     private bool onGround;
     private RaycastHit hit;
     private float jumpCounter;
+    private bool boosting;
 
     public virtual void Update()
     {
         jumpCounter += Time.deltaTime;
         if (Physics.Raycast(transform.position - new Vector3(0, 0.25f, 0), new Vector3(0, -1, 0), out hit))
         {
-            if (hit.transform.tag == "track")
+            if (hit.transform.tag == "track" && hit.distance < 1.34f)
                 onGround = true;
         }
         Touch[] touches;
@@ -128,7 +129,7 @@ public class playercontrolsGoodJustYouCantDoubleJumpOnDownfall : MonoBehaviour
                     vector9 = GetComponent<Rigidbody>().velocity;
                     vector9.y = doubleJumpY;
                     GetComponent<Rigidbody>().velocity = vector9;
-                    if (jumpCounter > 0.3f && hit.distance > 1.35f && isJumping == true)
+                    if (jumpCounter > 0.3f && (hit.distance > 1.35f || hit.transform == null) && isJumping == true)
                     {
                         GetComponent<AudioSource>().PlayOneShot(jumpSound, 2f);
                         GetComponent<AudioSource>().PlayOneShot(jumpTwiceSound, 0.65f);
@@ -168,7 +169,7 @@ public class playercontrolsGoodJustYouCantDoubleJumpOnDownfall : MonoBehaviour
                                 vector11 = GetComponent<Rigidbody>().velocity;
                                 vector11.y = touchDoubleJumpY;
                                 GetComponent<Rigidbody>().velocity = vector11;
-                                if (jumpCounter > 0.3f && hit.distance > 1.35f && isJumping == true)
+                                if (jumpCounter > 0.3f && (hit.distance > 1.35f || hit.transform == null) && isJumping == true)
                                 {
                                     GetComponent<AudioSource>().PlayOneShot(jumpSound, 2f);
                                     GetComponent<AudioSource>().PlayOneShot(jumpTwiceSound, 0.65f);
@@ -182,18 +183,19 @@ public class playercontrolsGoodJustYouCantDoubleJumpOnDownfall : MonoBehaviour
                     }
                 }
             }
-            if (transform.position.y < fallLimit)
-            {
-                myString = Application.loadedLevelName;
-                Application.LoadLevel(myString);
-            }
+        }
+        if (transform.position.y < fallLimit)
+        {
+            myString = Application.loadedLevelName;
+            Application.LoadLevel(myString);
         }
     }
 
     public virtual IEnumerator OnTriggerStay(Collider info)
     {
-        if (info.tag == "mushroom" && GetComponent<Rigidbody>().velocity.x < 40)
+        if (info.tag == "mushroom" && GetComponent<Rigidbody>().velocity.x < 40 && !boosting)
         {
+            boosting = true;
             Vector3 velocity;
             for (int step = 0; step < 23; step++)
             {
@@ -212,6 +214,7 @@ public class playercontrolsGoodJustYouCantDoubleJumpOnDownfall : MonoBehaviour
             velocity = GetComponent<Rigidbody>().velocity;
             velocity.x = 24;
             GetComponent<Rigidbody>().velocity = velocity;
+            boosting = false;
         }
     }
 
@@ -226,6 +229,7 @@ public class playercontrolsGoodJustYouCantDoubleJumpOnDownfall : MonoBehaviour
             velocity.y = springY;
             GetComponent<Rigidbody>().velocity = velocity;
         }
+        StartCoroutine(OnTriggerHit(other));
     }
 
     public virtual IEnumerator OnTriggerHit(Collider other)

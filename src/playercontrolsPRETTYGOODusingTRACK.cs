@@ -21,6 +21,8 @@ public class playercontrolsPRETTYGOODusingTRACK : MonoBehaviour
 	
 	private float jumpCounter;
 	
+	private bool boosting;
+	
 	public virtual void Update()
 	{
 		jumpCounter += Time.deltaTime;
@@ -103,7 +105,7 @@ public class playercontrolsPRETTYGOODusingTRACK : MonoBehaviour
 					velocity = GetComponent<Rigidbody>().velocity;
 					velocity.y = 22;
 					GetComponent<Rigidbody>().velocity = velocity;
-					if (jumpCounter > 0.3f && hit.distance > 1.35f && isJumping && hit.transform.tag != "track")
+					if (jumpCounter > 0.3f && (hit.transform == null || hit.distance > 1.35f && hit.transform.tag != "track") && isJumping)
 					{
 						GetComponent<AudioSource>().PlayOneShot(jumpSound, 2.0f);
 						GetComponent<AudioSource>().PlayOneShot(jumpTwiceSound, 0.65f);
@@ -140,7 +142,7 @@ public class playercontrolsPRETTYGOODusingTRACK : MonoBehaviour
 								velocity = GetComponent<Rigidbody>().velocity;
 								velocity.y = 22;
 								GetComponent<Rigidbody>().velocity = velocity;
-								if (jumpCounter > 0.3f && hit.distance > 1.35f && isJumping && hit.transform.tag != "track")
+								if (jumpCounter > 0.3f && (hit.transform == null || hit.distance > 1.35f && hit.transform.tag != "track") && isJumping)
 								{
 									GetComponent<AudioSource>().PlayOneShot(jumpSound, 2.0f);
 									GetComponent<AudioSource>().PlayOneShot(jumpTwiceSound, 0.65f);
@@ -153,11 +155,11 @@ public class playercontrolsPRETTYGOODusingTRACK : MonoBehaviour
 					}
 				}
 			}
-			if (transform.position.y < fallLimit)
-			{
-				stackTheCuesandRunWithThem = Application.loadedLevelName;
-				Application.LoadLevel(stackTheCuesandRunWithThem);
-			}
+		}
+		if (transform.position.y < fallLimit)
+		{
+			stackTheCuesandRunWithThem = Application.loadedLevelName;
+			Application.LoadLevel(stackTheCuesandRunWithThem);
 		}
 	}
 	
@@ -165,8 +167,9 @@ public class playercontrolsPRETTYGOODusingTRACK : MonoBehaviour
 	{
 		if (info.tag == "mushroom")
 		{
-			if (GetComponent<Rigidbody>().velocity.x < 40)
+			if (GetComponent<Rigidbody>().velocity.x < 40 && !boosting)
 			{
+				boosting = true;
 				float[] boostSpeeds = {
 					35, 35, 35, 35, 35, 35, 35, 35, 35, 35,
 					35, 35, 35, 35, 35, 35, 35, 35, 35, 35,
@@ -181,6 +184,7 @@ public class playercontrolsPRETTYGOODusingTRACK : MonoBehaviour
 					}
 					GetComponent<Rigidbody>().velocity = new Vector3(boostSpeeds[step], GetComponent<Rigidbody>().velocity.y, GetComponent<Rigidbody>().velocity.z);
 				}
+				boosting = false;
 			}
 		}
 	}
@@ -193,6 +197,7 @@ public class playercontrolsPRETTYGOODusingTRACK : MonoBehaviour
 			velocity.y = 42;
 			GetComponent<Rigidbody>().velocity = velocity;
 		}
+		StartCoroutine(OnTriggerHit(other));
 	}
 	
 	public virtual IEnumerator OnTriggerHit(Collider other)

@@ -105,6 +105,18 @@ public class ControlsTests : EngineTest
 	}
 
 	[Fact]
+	public void BackupControlsReloadTheLevelOnAFallWithNothingBelowAndAKeyHeld()
+	{
+		Application.LoadLevel("Level1.1");
+		var player = Player(0, -11);
+		player.AddComponent<playercontrolsBACKUP>();
+		Engine.keys.Add("d");
+		Engine.Step();
+
+		Assert.True(player == null);
+	}
+
+	[Fact]
 	public void BackupControlsKnockThePlayerBackOnAnObstacle()
 	{
 		var player = Runner();
@@ -116,6 +128,51 @@ public class ControlsTests : EngineTest
 		Assert.Equal(-20f, Velocity(player).y);
 		Engine.Step(2);
 		Assert.Equal(-10f, Velocity(player).y);
+	}
+
+	[Fact]
+	public void ObstacleKnocksTheRunnerUpAndBackToASlowSpeed()
+	{
+		var player = Runner();
+		player.AddComponent<playercontrolsGoodJustYouCanDoubleJumpInfinitely>();
+		player.GetComponent<Rigidbody>().velocity = new Vector3(20, 0, 0);
+
+		player.SendMessage("OnTriggerEnter", Touching("obstacle"));
+		Assert.Equal(new Vector3(1, 15, 0), Velocity(player));
+	}
+
+	[Fact]
+	public void HeldSpaceOverAGapEndsTheDoubleJumpInsteadOfRisingOnAndOn()
+	{
+		var player = Runner();
+		Furnished<playercontrolsGoodJustYouCanDoubleJumpInfinitely>(player);
+		Seconds(0.3f);
+		Engine.keys.Add("space");
+		Engine.Step();
+		Object.Destroy(GameObject.Find("ground"));
+		player.transform.position = new Vector3(0, 25, 0);
+		Seconds(0.32f);
+		Assert.NotNull(GameObject.Find("doubleJumpEffect(Clone)"));
+
+		player.GetComponent<Rigidbody>().velocity = Vector3.zero;
+		Engine.Step();
+		Assert.Equal(0f, Velocity(player).y);
+	}
+
+	[Fact]
+	public void DownfallVariantDoubleJumpsOnceAboveTheTrack()
+	{
+		var player = Runner();
+		Furnished<playercontrolsGoodJustYouCantDoubleJumpOnDownfall>(player);
+		Seconds(0.3f);
+		Engine.keys.Add("space");
+		Engine.Step();
+		Assert.Equal(22f, Velocity(player).y);
+		player.transform.position = new Vector3(0, 25, 0);
+		Seconds(0.32f);
+
+		Assert.NotNull(GameObject.Find("doubleJumpEffect(Clone)"));
+		Assert.Equal(3, player.GetComponent<AudioSource>().played.Count);
 	}
 
 	[Fact]

@@ -1,6 +1,7 @@
 /*
  * When a collider tagged Player enters, adds artifactValue to the shared
- * ScoreCurrentScore.currentScore, spawns the pickup effect, plays both clips and hides the mesh.
+ * ScoreCurrentScore.currentScore, spawns the pickup effect, plays both clips and hides the mesh
+ * and its collider, so that it is collected once.
  */
 using System.Collections;
 using UnityEngine;
@@ -23,6 +24,7 @@ public class ArtifactPickup : MonoBehaviour {
 			this.GetComponent<AudioSource> ().PlayOneShot (this.artifactSound);
 			this.GetComponent<AudioSource> ().PlayOneShot (this.artifactSound2);
 			this.GetComponent<Renderer> ().enabled = false;
+			this.GetComponent<Collider> ().enabled = false;
 			// The AudioSource belongs to this object, so the object is kept alive 2.2 s to let the
 			// clips play; after that the effect gets its own 1 s removal timer.
 			yield return new WaitForSeconds (2.2f);

@@ -1,6 +1,7 @@
 /*
  * When a collider tagged Player enters, adds coinValue (111 by default) to the shared score,
- * spawns the coin effect, plays the clip at 0.75 volume and hides the mesh.
+ * spawns the coin effect, plays the clip at 0.75 volume and hides the mesh and its collider, so that
+ * it is collected once.
  */
 using System.Collections;
 using UnityEngine;
@@ -21,6 +22,7 @@ public class CoinPickup : MonoBehaviour {
 			var effect = (Transform)UnityEngine.Object.Instantiate (this.coinEffect, this.transform.position, this.transform.rotation);
 			this.GetComponent<AudioSource> ().PlayOneShot (this.coinSound, 0.75f);
 			this.GetComponent<Renderer> ().enabled = false;
+			this.GetComponent<Collider> ().enabled = false;
 			// Keeps the object and its AudioSource alive 0.3 s before removing it; the effect then
 			// lasts one more second.
 			yield return new WaitForSeconds (0.3f);

@@ -27,7 +27,7 @@ public class GemPickup : MonoBehaviour
     
     public virtual IEnumerator OnTriggerEnter(Collider info)
     {
-        if (info.tag == "Player")
+        if (info.tag == "Player" && !wasCollected)
         {
             ScoreCurrentScore.currentScore += gemValue;
             var value2 = Instantiate(coinEffect, transform.position, transform.rotation);

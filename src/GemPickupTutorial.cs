@@ -23,7 +23,7 @@ public class GemPickupTutorial : MonoBehaviour
     
     public virtual IEnumerator OnTriggerEnter(Collider info)
     {
-        if (info.tag == "Player")
+        if (info.tag == "Player" && !wasCollected)
         {
             ScoreCurrentScore.currentScore += gemValue;
             var value2 = Instantiate(coinEffect, transform.position, transform.rotation);

@@ -2,9 +2,9 @@
  * Spawns rare artifacts on a timed schedule once a Player-tagged collider enters this object's
  * trigger. After 20 s it instantiates the assigned prefab 51 times, one at a time, switching each
  * time between (626, 42, 0) and (495, 39 or 42, 0). The whole schedule is one coroutine,
- * OnTriggerEnter, and its yields set the gaps: 35 s once, then 50 s and 40 s in turn. The only
- * state it uses is the prefab field and this object's rotation; the last spawn comes 2265 s (about
- * 38 minutes) after entry.
+ * OnTriggerEnter, and its yields set the gaps: 35 s once, then 50 s and 40 s in turn. The state it
+ * uses is the prefab field, this object's rotation and whether a run is going; the last spawn comes
+ * 2265 s (about 38 minutes) after entry.
  */
 using UnityEngine;
 using System.Collections;
@@ -18,6 +18,7 @@ public class Instantiate_EXPERTMODE_RareArtifacts1 : MonoBehaviour {
 	/// there. Clones are not tracked or destroyed here.
 	/// </summary>
 	public GameObject prefab;
+	bool spawning;
 
 	public void Start () {
 
@@ -25,14 +26,15 @@ public class Instantiate_EXPERTMODE_RareArtifacts1 : MonoBehaviour {
 
 	/// <summary>
 	/// Because it returns IEnumerator, Unity runs this trigger callback as a coroutine, so each
-	/// yield pauses only this run and not the game. Each Player entry starts its own run, and
-	/// nothing here stops or tracks earlier runs, so a second entry mid-schedule overlaps two sets
-	/// of spawns. A run stops if this object is destroyed or deactivated.
+	/// yield pauses only this run and not the game. A Player entry starts a run unless one is
+	/// still going, so a second entry mid-schedule spawns nothing more. A run stops if this object
+	/// is destroyed or deactivated.
 	/// </summary>
 	public IEnumerator OnTriggerEnter (Collider info) {
 		// Only colliders tagged Player start the schedule; for any other collider the coroutine
 		// ends at once with no spawns.
-		if (info.tag == "Player") {
+		if (info.tag == "Player" && !spawning) {
+			spawning = true;
 
 			// Grace period: spawn 1 appears 20 s after entry.
 			yield return new WaitForSeconds (20.0f);
@@ -366,6 +368,7 @@ public class Instantiate_EXPERTMODE_RareArtifacts1 : MonoBehaviour {
 				Vector3 positionEverywhereq11111 = new Vector3 (Random.Range (626, 626), Random.Range (42, 42), 0);
 				Instantiate (prefab, positionEverywhereq11111, transform.rotation);
 			}
+			spawning = false;
 		}
 	}
 

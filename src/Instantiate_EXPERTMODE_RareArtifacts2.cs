@@ -6,14 +6,16 @@ public class Instantiate_EXPERTMODE_RareArtifacts2 : MonoBehaviour
 {
 
 	public GameObject prefab;
+	bool spawning;
 
 public void Start () {
 
 }
 
 	public IEnumerator OnTriggerEnter (Collider info) {
-		if (info.tag == "Player")
+		if (info.tag == "Player" && !spawning)
 		{
+			spawning = true;
 			yield return new WaitForSeconds(8);
 			for (int q = 0; q < 1; q++) {
 	Vector3 positionEverywhereq = new Vector3(Random.Range(630,630), Random.Range(42,42), 0);
@@ -264,6 +266,7 @@ yield return new WaitForSeconds(8);
 	Vector3 positionEverywherek4 = new Vector3(Random.Range(30,30), Random.Range(42,42), 0);
 				Instantiate(prefab, positionEverywherek4, transform.rotation);
 }}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}}
+			spawning = false;
 		}
 	}
 

@@ -6,6 +6,7 @@ using System.Collections;
 public class Instantiate_EXPERTMODE_RareArtifacts3 : MonoBehaviour
 {
 	public GameObject prefab;
+	bool spawning;
 	
 	public Instantiate_EXPERTMODE_RareArtifacts3()
 	{
@@ -17,8 +18,9 @@ public class Instantiate_EXPERTMODE_RareArtifacts3 : MonoBehaviour
 	
 	public virtual IEnumerator OnTriggerEnter( Collider info )
 	{
-		if ( info.tag == "Player" )
+		if ( info.tag == "Player" && !spawning )
 		{
+			spawning = true;
 			yield return new WaitForSeconds(0f);
 			for ( int q = 0; q < 1; q++ )
 			{
@@ -79,6 +81,7 @@ public class Instantiate_EXPERTMODE_RareArtifacts3 : MonoBehaviour
 					}
 				}
 			}
+			spawning = false;
 		}
 	}
 	

@@ -6,6 +6,7 @@ using System.Collections;
 public class Instantiate_EXPERTMODE_RareArtifacts4 : MonoBehaviour
 {
 	public GameObject prefab;
+	bool spawning;
 
 	public virtual void Start()
 	{
@@ -13,8 +14,9 @@ public class Instantiate_EXPERTMODE_RareArtifacts4 : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter(  Collider info  )
 	{
-		if(  info.tag == "Player"  )
+		if(  info.tag == "Player" && !spawning  )
 		{
+			spawning = true;
 			yield return new WaitForSeconds((float) 10);
 			for(  int q = 0;   q < 1;  q ++  )
 			{
@@ -315,6 +317,7 @@ public class Instantiate_EXPERTMODE_RareArtifacts4 : MonoBehaviour
 					}
 				}
 			}
+			spawning = false;
 		}
 	}
 

@@ -17,15 +17,17 @@ public class Instantiate_EXPERTMODE_RareArtifacts5 : MonoBehaviour
     /// but not its position.
     /// </summary>
     public GameObject prefab;
+    bool spawning;
 
     /// <summary>
-    /// Unity runs this as a coroutine on every entry. Entering again starts another full sequence
-    /// that runs alongside any that are still waiting.
+    /// Unity runs this as a coroutine on every entry. Entering again while the sequence is still
+    /// running starts nothing; once it has ended, an entry starts it anew.
     /// </summary>
     public virtual IEnumerator OnTriggerEnter(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (((Component)info).tag == "Player" && !spawning)
         {
+            spawning = true;
             // A zero-second wait still suspends the coroutine. The first spawn therefore happens
             // on a later frame, not inside the physics callback.
             yield return (object)new WaitForSeconds(0f);
@@ -129,6 +131,7 @@ public class Instantiate_EXPERTMODE_RareArtifacts5 : MonoBehaviour
                 }
                 q++;
             }
+            spawning = false;
         }
     }
 

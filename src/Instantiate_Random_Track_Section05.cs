@@ -81,7 +81,7 @@ public class Instantiate_Random_Track_Section05 : MonoBehaviour
         {
             GameObject clone;
             clone = (GameObject)Instantiate(
-                go[UnityEngine.Random.Range(0, 19)],
+                go[UnityEngine.Random.Range(0, go.Length)],
                 transform.position + new Vector3(50, -55, 0),
                 transform.rotation);
         }

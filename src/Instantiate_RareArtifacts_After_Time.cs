@@ -6,6 +6,7 @@ using System.Collections;
 public class Instantiate_RareArtifacts_After_Time : MonoBehaviour
 {
     public GameObject prefab;
+    bool spawning;
 
     public Instantiate_RareArtifacts_After_Time()
     {
@@ -17,8 +18,9 @@ public class Instantiate_RareArtifacts_After_Time : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter(Collider info)
     {
-        if (info.tag == "Player")
+        if (info.tag == "Player" && !spawning)
         {
+            spawning = true;
             yield return new WaitForSeconds(400);
             for (int i = 0; i < 1; i++)
             {
@@ -109,6 +111,7 @@ public class Instantiate_RareArtifacts_After_Time : MonoBehaviour
                     }
                 }
             }
+            spawning = false;
         }
     }
 }

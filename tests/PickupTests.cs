@@ -62,4 +62,22 @@ public class PickupTests : EngineTest
 		Assert.True(saved == null);
 		Assert.True(live != null);
 	}
+
+	[Fact]
+	public void TutorialAndScrollGemsScoreOnceWhenThePlayerComesBack()
+	{
+		var tutorial = Thing("tutorial gem");
+		Furnished<GemPickupTutorial>(tutorial);
+		var scroll = Thing("scroll");
+		Furnished<GemPickupScroll>(scroll);
+		var player = Touching("Player");
+		foreach (var gem in new[] { tutorial, scroll })
+		{
+			gem.SendMessage("OnTriggerEnter", player);
+			gem.SendMessage("OnTriggerEnter", player);
+		}
+
+		Assert.Equal(666, ScoreCurrentScore.currentScore);
+		Assert.Equal(2, Clones("coinEffect").Length);
+	}
 }

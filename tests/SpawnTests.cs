@@ -121,4 +121,40 @@ public class SpawnTests : EngineTest
 		Seconds(400f);
 		Assert.Equal(new Vector3(30, 42.25f, 0), Assert.Single(Clones("artifact")).transform.position);
 	}
+
+	[Fact]
+	public void RareSchedulesRunOnceWhenThePlayerComesBackMidway()
+	{
+		var artifacts = Thing("artifacts");
+		artifacts.AddComponent<Instantiate_EXPERTMODE_RareArtifacts4>().prefab = Prefab("artifact");
+		var gems = Thing("gems");
+		gems.AddComponent<Instantiate_RareGemstones_After_Time>().prefab = Prefab("gemstone");
+		var player = Touching("Player");
+		artifacts.SendMessage("OnTriggerEnter", player);
+		gems.SendMessage("OnTriggerEnter", player);
+		Seconds(5f);
+		artifacts.SendMessage("OnTriggerEnter", player);
+		gems.SendMessage("OnTriggerEnter", player);
+		Seconds(11f);
+
+		Assert.Single(Clones("artifact"));
+		Assert.Single(Clones("gemstone"));
+	}
+
+	[Theory]
+	[InlineData(typeof(Instantiate_Random_Track_Section04))]
+	[InlineData(typeof(Instantiate_Random_Track_Section05))]
+	public void TrackSections04And05DrawEveryOneOfTheirTwentyPrefabs(System.Type type)
+	{
+		var trigger = Thing("trigger");
+		var spawner = trigger.AddComponent(type);
+		foreach (var field in type.GetFields().Where(f => f.Name.StartsWith("prefab")))
+			field.SetValue(spawner, Prefab("section" + field.Name.Substring(6)));
+		Engine.Step();
+		var player = Touching("Player");
+		for (int i = 0; i < 200; i++)
+			trigger.SendMessage("OnTriggerEnter", player);
+
+		Assert.NotEmpty(Clones("section19"));
+	}
 }

@@ -296,8 +296,8 @@ public class stonemonster : MonoBehaviour
 				velocity4.z = (float)num4;
 				(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity4;
 			}
+			Instantiate(hurtAnim, transform.position, Quaternion.Euler((float)0, (float)180, (float)0));
 		}
-		Instantiate(hurtAnim, transform.position, Quaternion.Euler((float)0, (float)180, (float)0));
 		if (!isAlive && other.tag == "weapon")
 		{
 			(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleDown;

@@ -3,7 +3,6 @@
  * using this object's rotation.
  */
 using System;
-using Boo.Lang;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -3,7 +3,6 @@
  * in its own z band.
  */
 using System;
-using Boo.Lang;
 using UnityEngine;
 using UnityEngine.UI;
 

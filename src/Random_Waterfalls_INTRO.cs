@@ -3,7 +3,6 @@
  * copy gets its own z band, so they sit at three depths.
  */
 using System;
-using Boo.Lang;
 using UnityEngine;
 using UnityEngine.UI;
 

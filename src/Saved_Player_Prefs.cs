@@ -2,7 +2,6 @@
  * Writes the stored player preferences to disk once, when the component starts.
  */
 using System;
-using Boo.Lang;
 using UnityEngine;
 using UnityEngine.UI;
 

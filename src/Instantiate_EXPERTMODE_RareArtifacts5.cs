@@ -25,12 +25,12 @@ public class Instantiate_EXPERTMODE_RareArtifacts5 : MonoBehaviour
     /// </summary>
     public virtual IEnumerator OnTriggerEnter(Collider info)
     {
-        if (((Component)info).tag == "Player" && !spawning)
+        if (info.tag == "Player" && !spawning)
         {
             spawning = true;
             // A zero-second wait still suspends the coroutine. The first spawn therefore happens
             // on a later frame, not inside the physics callback.
-            yield return (object)new WaitForSeconds(0f);
+            yield return new WaitForSeconds(0f);
             int q = 0;
             // Each nested while runs exactly once. Its counter starts at 0, the body runs, and the
             // increment at the closing brace makes it 1. The nesting only chains the spawns and
@@ -39,79 +39,79 @@ public class Instantiate_EXPERTMODE_RareArtifacts5 : MonoBehaviour
             {
                 // Random.Range with equal float bounds returns that bound, so this copy always
                 // lands at (230, 42.25, 0) in world space.
-                var positionEverywhereq = new Vector3((float)UnityEngine.Random.Range(230f, 230f), UnityEngine.Random.Range(42.25f, 42.25f), 0f);
-                Instantiate((UnityEngine.Object)prefab, positionEverywhereq, ((Component)this).transform.rotation);
-                yield return (object)new WaitForSeconds(0f);
+                var positionEverywhereq = new Vector3(UnityEngine.Random.Range(230f, 230f), UnityEngine.Random.Range(42.25f, 42.25f), 0f);
+                Instantiate(prefab, positionEverywhereq, transform.rotation);
+                yield return new WaitForSeconds(0f);
                 int w = 0;
                 while (w < 1)
                 {
                     // This is the second of the five quick spawns, at (430, 43, 0), 200 units
                     // right of the first.
-                    var positionEverywherew = new Vector3((float)UnityEngine.Random.Range(430f, 430f), (float)UnityEngine.Random.Range(43f, 43f), 0f);
-                    Instantiate((UnityEngine.Object)prefab, positionEverywherew, ((Component)this).transform.rotation);
-                    yield return (object)new WaitForSeconds(0f);
+                    var positionEverywherew = new Vector3(UnityEngine.Random.Range(430f, 430f), UnityEngine.Random.Range(43f, 43f), 0f);
+                    Instantiate(prefab, positionEverywherew, transform.rotation);
+                    yield return new WaitForSeconds(0f);
                     int e = 0;
                     while (e < 1)
                     {
                         // This is the third quick spawn, at (630, 41, 0). The y values alternate
                         // between 42.25, 43 and 41 across the batch.
-                        var positionEverywheree = new Vector3((float)UnityEngine.Random.Range(630f, 630f), (float)UnityEngine.Random.Range(41f, 41f), 0f);
-                        Instantiate((UnityEngine.Object)prefab, positionEverywheree, ((Component)this).transform.rotation);
-                        yield return (object)new WaitForSeconds(0f);
+                        var positionEverywheree = new Vector3(UnityEngine.Random.Range(630f, 630f), UnityEngine.Random.Range(41f, 41f), 0f);
+                        Instantiate(prefab, positionEverywheree, transform.rotation);
+                        yield return new WaitForSeconds(0f);
                         int d = 0;
                         while (d < 1)
                         {
                             // This is the fourth quick spawn, at (830, 42.25, 0).
-                            var positionEverywhere = new Vector3((float)UnityEngine.Random.Range(830f, 830f), UnityEngine.Random.Range(42.25f, 42.25f), 0f);
-                            Instantiate((UnityEngine.Object)prefab, positionEverywhere, ((Component)this).transform.rotation);
-                            yield return (object)new WaitForSeconds(0f);
+                            var positionEverywhere = new Vector3(UnityEngine.Random.Range(830f, 830f), UnityEngine.Random.Range(42.25f, 42.25f), 0f);
+                            Instantiate(prefab, positionEverywhere, transform.rotation);
+                            yield return new WaitForSeconds(0f);
                             int r = 0;
                             while (r < 1)
                             {
                                 // This is the last quick spawn, at (1030, 41, 0). Only after it
                                 // does the first 40-second pause begin.
-                                var positionEverywherer = new Vector3((float)UnityEngine.Random.Range(1030f, 1030f), (float)UnityEngine.Random.Range(41f, 41f), 0f);
-                                Instantiate((UnityEngine.Object)prefab, positionEverywherer, ((Component)this).transform.rotation);
+                                var positionEverywherer = new Vector3(UnityEngine.Random.Range(1030f, 1030f), UnityEngine.Random.Range(41f, 41f), 0f);
+                                Instantiate(prefab, positionEverywherer, transform.rotation);
                                 // Timeline from entry: spawns at about 0 s for the first five, 40
                                 // s for the next two, then 80 s, 120 s and 160 s, because four of
                                 // the waits are 40 s and the rest are zero.
-                                yield return (object)new WaitForSeconds(40f);
+                                yield return new WaitForSeconds(40f);
                                 int f = 0;
                                 while (f < 1)
                                 {
                                     // This spawn and the next at (230, 43, 0) are split only by a
                                     // zero wait, so both appear about 40 s after entry.
-                                    var positionEverywheref = new Vector3((float)UnityEngine.Random.Range(30f, 30f), UnityEngine.Random.Range(42.25f, 42.25f), 0f);
-                                    Instantiate((UnityEngine.Object)prefab, positionEverywheref, ((Component)this).transform.rotation);
-                                    yield return (object)new WaitForSeconds(0f);
+                                    var positionEverywheref = new Vector3(UnityEngine.Random.Range(30f, 30f), UnityEngine.Random.Range(42.25f, 42.25f), 0f);
+                                    Instantiate(prefab, positionEverywheref, transform.rotation);
+                                    yield return new WaitForSeconds(0f);
                                     int g = 0;
                                     while (g < 1)
                                     {
-                                        var positionEverywhereg = new Vector3((float)UnityEngine.Random.Range(230f, 230f), (float)UnityEngine.Random.Range(43f, 43f), 0f);
-                                        Instantiate((UnityEngine.Object)prefab, positionEverywhereg, ((Component)this).transform.rotation);
-                                        yield return (object)new WaitForSeconds(40f);
+                                        var positionEverywhereg = new Vector3(UnityEngine.Random.Range(230f, 230f), UnityEngine.Random.Range(43f, 43f), 0f);
+                                        Instantiate(prefab, positionEverywhereg, transform.rotation);
+                                        yield return new WaitForSeconds(40f);
                                         int h = 0;
                                         while (h < 1)
                                         {
                                             // The x value 230 repeats here with y 41, giving a
                                             // third distinct point at that x after the earlier
                                             // (230, 42.25) and (230, 43).
-                                            var positionEverywhereh = new Vector3((float)UnityEngine.Random.Range(230f, 230f), (float)UnityEngine.Random.Range(41f, 41f), 0f);
-                                            Instantiate((UnityEngine.Object)prefab, positionEverywhereh, ((Component)this).transform.rotation);
-                                            yield return (object)new WaitForSeconds(40f);
+                                            var positionEverywhereh = new Vector3(UnityEngine.Random.Range(230f, 230f), UnityEngine.Random.Range(41f, 41f), 0f);
+                                            Instantiate(prefab, positionEverywhereh, transform.rotation);
+                                            yield return new WaitForSeconds(40f);
                                             int j = 0;
                                             while (j < 1)
                                             {
-                                                var positionEverywherej = new Vector3((float)UnityEngine.Random.Range(830f, 830f), UnityEngine.Random.Range(42.25f, 42.25f), 0f);
-                                                Instantiate((UnityEngine.Object)prefab, positionEverywherej, ((Component)this).transform.rotation);
-                                                yield return (object)new WaitForSeconds(40f);
+                                                var positionEverywherej = new Vector3(UnityEngine.Random.Range(830f, 830f), UnityEngine.Random.Range(42.25f, 42.25f), 0f);
+                                                Instantiate(prefab, positionEverywherej, transform.rotation);
+                                                yield return new WaitForSeconds(40f);
                                                 // The innermost loop also runs once. Its spawn at
                                                 // (430, 41, 0) ends the chain, after four 40-second
                                                 // waits in total.
                                                 for (int k = 0; k < 1; k++)
                                                 {
-                                                    var positionEverywherek = new Vector3((float)UnityEngine.Random.Range(430f, 430f), (float)UnityEngine.Random.Range(41f, 41f), 0f);
-                                                    Instantiate((UnityEngine.Object)prefab, positionEverywherek, ((Component)this).transform.rotation);
+                                                    var positionEverywherek = new Vector3(UnityEngine.Random.Range(430f, 430f), UnityEngine.Random.Range(41f, 41f), 0f);
+                                                    Instantiate(prefab, positionEverywherek, transform.rotation);
                                                 }
                                                 j++;
                                             }

@@ -18,12 +18,12 @@ public class Instantiate_FallingRocks_After_Some_Time : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (info.tag == "Player")
         {
-            yield return (object)new WaitForSeconds(280f);
+            yield return new WaitForSeconds(280f);
             // The integer Random.Range(0, 0) returns 0, so go[0], which Start filled from prefab0,
             // is always chosen.
-            Instantiate(go[UnityEngine.Random.Range(0, 0)], ((Component)this).transform.position + new Vector3(834f, 0f, 0f), ((Component)this).transform.rotation);
+            Instantiate(go[UnityEngine.Random.Range(0, 0)], transform.position + new Vector3(834f, 0f, 0f), transform.rotation);
         }
     }
 

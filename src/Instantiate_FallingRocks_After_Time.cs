@@ -16,15 +16,15 @@ public class Instantiate_FallingRocks_After_Time : MonoBehaviour
 
     public virtual IEnumerator OnTriggerStay(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (info.tag == "Player")
         {
-            yield return (object)new WaitForSeconds(0f);
+            yield return new WaitForSeconds(0f);
             for (int h = 0; h < 1; h++)
             {
                 // The integer Range excludes its maximum, so 400 and 100 never occur. For example,
                 // draws of 312 and 57 give (312, 57, 0).
-                var position = new Vector3((float)UnityEngine.Random.Range(250, 400), (float)UnityEngine.Random.Range(40, 100), 0f);
-                Instantiate((UnityEngine.Object)prefab, position, ((Component)this).transform.rotation);
+                var position = new Vector3(UnityEngine.Random.Range(250, 400), UnityEngine.Random.Range(40, 100), 0f);
+                Instantiate(prefab, position, transform.rotation);
             }
         }
     }

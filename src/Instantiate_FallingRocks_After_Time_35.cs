@@ -16,17 +16,17 @@ public class Instantiate_FallingRocks_After_Time_35 : MonoBehaviour
 
     public virtual IEnumerator OnTriggerStay(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (info.tag == "Player")
         {
             // The zero wait defers the spawn to a later frame. A new coroutine starts on each stay
             // callback, so spawns keep coming while contact lasts.
-            yield return (object)new WaitForSeconds(0f);
+            yield return new WaitForSeconds(0f);
             for (int h = 0; h < 1; h++)
             {
                 // The integer Range excludes its maximum, so x stays at or below 199 and y at or
                 // below 99.
-                var position = new Vector3((float)UnityEngine.Random.Range(50, 200), (float)UnityEngine.Random.Range(50, 100), 0f);
-                Instantiate((UnityEngine.Object)prefab, position, ((Component)this).transform.rotation);
+                var position = new Vector3(UnityEngine.Random.Range(50, 200), UnityEngine.Random.Range(50, 100), 0f);
+                Instantiate(prefab, position, transform.rotation);
             }
         }
     }

@@ -18,12 +18,12 @@ public class Instantiate_MODE_Spears : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (info.tag == "Player")
         {
-            yield return (object)new WaitForSeconds(0f);
+            yield return new WaitForSeconds(0f);
             // The integer Random.Range(0, 0) returns 0, so this always reads go[0], which Start
             // set from prefab0.
-            Instantiate(go[UnityEngine.Random.Range(0, 0)], ((Component)this).transform.position + new Vector3(650f, 0f, 0f), ((Component)this).transform.rotation);
+            Instantiate(go[UnityEngine.Random.Range(0, 0)], transform.position + new Vector3(650f, 0f, 0f), transform.rotation);
         }
     }
 

@@ -18,12 +18,12 @@ public class Instantiate_Next_Cursed_RelicOTHERTELEPORT : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (info.tag == "Player")
         {
-            yield return (object)new WaitForSeconds(38.5f);
+            yield return new WaitForSeconds(38.5f);
             // The integer Random.Range(0, 0) returns 0, so go[0], filled from prefab0 in Start, is
             // always the one spawned.
-            Instantiate(go[UnityEngine.Random.Range(0, 0)], ((Component)this).transform.position + new Vector3(900f, -38.00161f, 0f), ((Component)this).transform.rotation);
+            Instantiate(go[UnityEngine.Random.Range(0, 0)], transform.position + new Vector3(900f, -38.00161f, 0f), transform.rotation);
         }
     }
 

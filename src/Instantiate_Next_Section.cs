@@ -12,13 +12,13 @@ public class Instantiate_Next_Section : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (info.tag == "Player")
         {
             for (int a = 0; a < 1; a++)
             {
                 // Both Range calls have equal bounds and return 0, so x and z are always 0.
-                var positionEverywhere = new Vector3(UnityEngine.Random.Range((float)0, (float)0), (float)50, UnityEngine.Random.Range((float)0, (float)0));
-                Instantiate((UnityEngine.Object)prefab, positionEverywhere, ((Component)this).transform.rotation);
+                var positionEverywhere = new Vector3(UnityEngine.Random.Range(0, 0), 50, UnityEngine.Random.Range(0, 0));
+                Instantiate(prefab, positionEverywhere, transform.rotation);
             }
         }
     }

@@ -25,12 +25,12 @@ public class Instantiate_Random_Fog_Color : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (info.tag == "Player")
         {
             // The integer Range(0, go.Length) excludes go.Length, so five slots give indices 0–4
             // at 1/5 each. A field left unassigned leaves a null slot that is picked with the same
             // odds.
-            var init = (GameObject)Instantiate(go[UnityEngine.Random.Range(0, go.Length)], ((Component)this).transform.position + new Vector3((float)0, (float)0, (float)0), ((Component)this).transform.rotation);
+            var init = (GameObject)Instantiate(go[UnityEngine.Random.Range(0, go.Length)], transform.position + new Vector3(0, 0, 0), transform.rotation);
         }
     }
 

@@ -16,15 +16,15 @@ public class Instantiate_Random_Hornets : MonoBehaviour
 
     public virtual IEnumerator OnTriggerEnter(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (info.tag == "Player")
         {
-            yield return (object)new WaitForSeconds(10f);
+            yield return new WaitForSeconds(10f);
             for (int i = 0; i < 1; i++)
             {
                 // Equal float bounds make each Range call return that bound, so the position never
                 // varies despite the random calls.
-                var position = new Vector3((float)UnityEngine.Random.Range(50f, 50f), (float)UnityEngine.Random.Range(40f, 40f), 0f);
-                Instantiate((UnityEngine.Object)prefab, position, ((Component)this).transform.rotation);
+                var position = new Vector3(UnityEngine.Random.Range(50f, 50f), UnityEngine.Random.Range(40f, 40f), 0f);
+                Instantiate(prefab, position, transform.rotation);
             }
         }
     }

@@ -17,11 +17,11 @@ public class Instantiate_Random_Intro_Art : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (info.tag == "Player")
         {
             // The integer Random.Range(0, 0) returns 0, so go[0], set from prefab0 in Start, is
             // the only possible choice.
-            GameObject init = (GameObject)Instantiate(go[UnityEngine.Random.Range(0, 0)], ((Component)this).transform.position + new Vector3(-20f, 60f, 0.00001f), ((Component)this).transform.rotation);
+            GameObject init = (GameObject)Instantiate(go[UnityEngine.Random.Range(0, 0)], transform.position + new Vector3(-20f, 60f, 0.00001f), transform.rotation);
         }
     }
 

@@ -17,11 +17,11 @@ public class Instantiate_Random_Spiders_Section003 : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (info.tag == "Player")
         {
             // The integer Range(0, 1) excludes 1 and so always returns 0, selecting go[0], which
             // Start filled from prefab0.
-            var init = (GameObject)Instantiate(go[UnityEngine.Random.Range(0, 1)], ((Component)this).transform.position + new Vector3(50f, -55f, 0f), ((Component)this).transform.rotation);
+            var init = (GameObject)Instantiate(go[UnityEngine.Random.Range(0, 1)], transform.position + new Vector3(50f, -55f, 0f), transform.rotation);
         }
     }
 

@@ -47,12 +47,12 @@ public class Instantiate_Random_Track_Section : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (info.tag == "Player")
         {
             // Range(0, 20) returns 0–19, each with chance 1/20. For example, a draw of 7 spawns
             // prefab7. A trigger at (2000, 55, 0) would place it at (970, 0, 0). A null slot from
             // an unassigned field is drawn with the same odds.
-            var init = (GameObject)Instantiate(go[UnityEngine.Random.Range(0, go.Length)], ((Component)this).transform.position + new Vector3(-1030f, -55f, 0f), ((Component)this).transform.rotation);
+            var init = (GameObject)Instantiate(go[UnityEngine.Random.Range(0, go.Length)], transform.position + new Vector3(-1030f, -55f, 0f), transform.rotation);
         }
     }
 

@@ -33,11 +33,11 @@ public class Instantiate_Random_Track_Section03 : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider info)
     {
-        if (((Component)info).tag == "Player")
+        if (info.tag == "Player")
         {
             // Range(0, 10) returns 0–9, each with chance 1/10. For example, a draw of 3 spawns
             // prefab3. A trigger at (500, 55, 0) would place it at (550, 0, 0).
-            var init = (GameObject)Instantiate(go[UnityEngine.Random.Range(0, go.Length)], ((Component)this).transform.position + new Vector3(50f, -55f, 0f), ((Component)this).transform.rotation);
+            var init = (GameObject)Instantiate(go[UnityEngine.Random.Range(0, go.Length)], transform.position + new Vector3(50f, -55f, 0f), transform.rotation);
         }
     }
 

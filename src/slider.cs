@@ -76,7 +76,7 @@ public class slider : MonoBehaviour
 			{
 				Vector3 vector3 = target.transform.position - transform.position;
 				vector3 = vector3.normalized;
-				(GetComponent(typeof(Rigidbody)) as Rigidbody).AddForce(vector3 * (float)800 * Time.deltaTime);
+				(GetComponent(typeof(Rigidbody)) as Rigidbody).AddForce(vector3 * 800 * Time.deltaTime);
 			}
 		}
 		if ((double)(GetComponent(typeof(Renderer)) as Renderer).material.color.g != (double)1)
@@ -108,10 +108,10 @@ public class slider : MonoBehaviour
 		color.r = (float)num2;
 		(GetComponent(typeof(Renderer)) as Renderer).material.color = color;
 		Color color2 = (GetComponent(typeof(Renderer)) as Renderer).material.color;
-		color2.g = (float)0;
+		color2.g = 0;
 		(GetComponent(typeof(Renderer)) as Renderer).material.color = color2;
 		Color color3 = (GetComponent(typeof(Renderer)) as Renderer).material.color;
-		color3.b = (float)0;
+		color3.b = 0;
 		(GetComponent(typeof(Renderer)) as Renderer).material.color = color3;
 		colorCounter = 0;
 		health -= damage;
@@ -120,17 +120,17 @@ public class slider : MonoBehaviour
 			int num = UnityEngine.Random.Range(1, 4);
 			if (num == 2)
 			{
-				Instantiate(heart, transform.position, Quaternion.Euler((float)0, (float)180, (float)0));
+				Instantiate(heart, transform.position, Quaternion.Euler(0, 180, 0));
 			}
 			else
 			{
-				Instantiate(gem, transform.position, Quaternion.Euler((float)0, (float)180, (float)0));
+				Instantiate(gem, transform.position, Quaternion.Euler(0, 180, 0));
 			}
-			Instantiate(explosion, transform.position, Quaternion.Euler((float)0, (float)180, (float)0));
+			Instantiate(explosion, transform.position, Quaternion.Euler(0, 180, 0));
 			Destroy(gameObject);
 		}
-		(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = new Vector3((float)0, (float)0, (float)0);
-		Instantiate(hurtAnim, transform.position, Quaternion.Euler((float)0, (float)180, (float)0));
+		(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = new Vector3(0, 0, 0);
+		Instantiate(hurtAnim, transform.position, Quaternion.Euler(0, 180, 0));
 	}
 
 	public virtual void OnCollisionEnter(Collision other)

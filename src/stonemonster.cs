@@ -79,7 +79,7 @@ public class stonemonster : MonoBehaviour
 			{
 				Vector3 vector3 = target.transform.position - transform.position;
 				vector3 = vector3.normalized;
-				(GetComponent(typeof(Rigidbody)) as Rigidbody).AddForce(vector3 * speed * (float)200 * Time.deltaTime);
+				(GetComponent(typeof(Rigidbody)) as Rigidbody).AddForce(vector3 * speed * 200 * Time.deltaTime);
 			}
 			if (!((double)(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity.x <= 0.5f))
 			{
@@ -177,7 +177,7 @@ public class stonemonster : MonoBehaviour
 					counter = 0;
 				}
 			}
-			if ((GetComponent(typeof(Rigidbody)) as Rigidbody).velocity == new Vector3((float)0, (float)0, (float)0))
+			if ((GetComponent(typeof(Rigidbody)) as Rigidbody).velocity == new Vector3(0, 0, 0))
 			{
 				if (direction == 1)
 				{
@@ -228,10 +228,10 @@ public class stonemonster : MonoBehaviour
 			color.r = (float)num2;
 			(GetComponent(typeof(Renderer)) as Renderer).material.color = color;
 			Color color2 = (GetComponent(typeof(Renderer)) as Renderer).material.color;
-			color2.g = (float)0.5f;
+			color2.g = 0.5f;
 			(GetComponent(typeof(Renderer)) as Renderer).material.color = color2;
 			Color color3 = (GetComponent(typeof(Renderer)) as Renderer).material.color;
-			color3.b = (float)0.5f;
+			color3.b = 0.5f;
 			(GetComponent(typeof(Renderer)) as Renderer).material.color = color3;
 			colorCounter = 0;
 			health -= damage;
@@ -240,16 +240,16 @@ public class stonemonster : MonoBehaviour
 				int num = UnityEngine.Random.Range(1, 4);
 				if (num == 2)
 				{
-					Instantiate(heart, transform.position, Quaternion.Euler((float)0, (float)180, (float)0));
+					Instantiate(heart, transform.position, Quaternion.Euler(0, 180, 0));
 				}
 				else
 				{
-					Instantiate(gem, transform.position, Quaternion.Euler((float)0, (float)180, (float)0));
+					Instantiate(gem, transform.position, Quaternion.Euler(0, 180, 0));
 				}
-				Instantiate(explosion, transform.position, Quaternion.Euler((float)0, (float)180, (float)0));
+				Instantiate(explosion, transform.position, Quaternion.Euler(0, 180, 0));
 				Destroy(gameObject);
 			}
-			(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = new Vector3((float)0, (float)0, (float)0);
+			(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = new Vector3(0, 0, 0);
 		}
 	}
 
@@ -296,7 +296,7 @@ public class stonemonster : MonoBehaviour
 				velocity4.z = (float)num4;
 				(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity4;
 			}
-			Instantiate(hurtAnim, transform.position, Quaternion.Euler((float)0, (float)180, (float)0));
+			Instantiate(hurtAnim, transform.position, Quaternion.Euler(0, 180, 0));
 		}
 		if (!isAlive && other.tag == "weapon")
 		{

@@ -32,8 +32,7 @@ public class slider : MonoBehaviour
 
 	public slider()
 	{
-		float num = 2f;
-		health = (int)(Math.Floor((double)num));
+		health = 2;
 	}
 
 	public virtual void Start()
@@ -50,25 +49,25 @@ public class slider : MonoBehaviour
 		counter += Time.deltaTime * 8;
 		distance = target.transform.position.x - transform.position.x;
 		zdistance = target.transform.position.z - transform.position.z;
-		if (!((double)distance >= (double)0))
+		if (!(distance >= 0))
 		{
-			distance *= (float)-1;
+			distance *= -1;
 		}
-		if (!((double)zdistance >= (double)0))
+		if (!(zdistance >= 0))
 		{
-			zdistance *= (float)-1;
+			zdistance *= -1;
 		}
-		if (!((double)distance >= (double)6) && !((double)zdistance >= (double)6))
+		if (!(distance >= 6) && !(zdistance >= 6))
 		{
-			if (!((double)counter <= (double)0) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != bat1)
+			if (!(counter <= 0) && GetComponent<Renderer>().material.mainTexture != bat1)
 			{
-				(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = bat1;
+				GetComponent<Renderer>().material.mainTexture = bat1;
 			}
-			if (!((double)counter <= (double)1) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != bat2)
+			if (!(counter <= 1) && GetComponent<Renderer>().material.mainTexture != bat2)
 			{
-				(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = bat2;
+				GetComponent<Renderer>().material.mainTexture = bat2;
 			}
-			if (!((double)counter <= (double)2))
+			if (!(counter <= 2))
 			{
 				counter = 0;
 			}
@@ -76,49 +75,45 @@ public class slider : MonoBehaviour
 			{
 				Vector3 vector3 = target.transform.position - transform.position;
 				vector3 = vector3.normalized;
-				(GetComponent(typeof(Rigidbody)) as Rigidbody).AddForce(vector3 * 800 * Time.deltaTime);
+				GetComponent<Rigidbody>().AddForce(vector3 * 800 * Time.deltaTime);
 			}
 		}
-		if ((double)(GetComponent(typeof(Renderer)) as Renderer).material.color.g != (double)1)
+		if (GetComponent<Renderer>().material.color.g != 1)
 		{
 			colorCounter += Time.deltaTime;
-			if (!((double)colorCounter <= 0.125f))
+			if (!(colorCounter <= 0.125f))
 			{
-				int num = 1;
-				Color color = (GetComponent(typeof(Renderer)) as Renderer).material.color;
-				color.r = (float)num;
-				(GetComponent(typeof(Renderer)) as Renderer).material.color = color;
-				int num2 = 1;
-				Color color2 = (GetComponent(typeof(Renderer)) as Renderer).material.color;
-				color2.g = (float)num2;
-				(GetComponent(typeof(Renderer)) as Renderer).material.color = color2;
-				int num3 = 1;
-				Color color3 = (GetComponent(typeof(Renderer)) as Renderer).material.color;
-				color3.b = (float)num3;
-				(GetComponent(typeof(Renderer)) as Renderer).material.color = color3;
+				Color color = GetComponent<Renderer>().material.color;
+				color.r = 1;
+				GetComponent<Renderer>().material.color = color;
+				Color color2 = GetComponent<Renderer>().material.color;
+				color2.g = 1;
+				GetComponent<Renderer>().material.color = color2;
+				Color color3 = GetComponent<Renderer>().material.color;
+				color3.b = 1;
+				GetComponent<Renderer>().material.color = color3;
 			}
 		}
 	}
 
 	public virtual void takeDamage(int damage)
 	{
-		(GetComponent(typeof(AudioSource)) as AudioSource).PlayOneShot(hurtSound);
-		int num2 = 1;
-		Color color = (GetComponent(typeof(Renderer)) as Renderer).material.color;
-		color.r = (float)num2;
-		(GetComponent(typeof(Renderer)) as Renderer).material.color = color;
-		Color color2 = (GetComponent(typeof(Renderer)) as Renderer).material.color;
+		GetComponent<AudioSource>().PlayOneShot(hurtSound);
+		Color color = GetComponent<Renderer>().material.color;
+		color.r = 1;
+		GetComponent<Renderer>().material.color = color;
+		Color color2 = GetComponent<Renderer>().material.color;
 		color2.g = 0;
-		(GetComponent(typeof(Renderer)) as Renderer).material.color = color2;
-		Color color3 = (GetComponent(typeof(Renderer)) as Renderer).material.color;
+		GetComponent<Renderer>().material.color = color2;
+		Color color3 = GetComponent<Renderer>().material.color;
 		color3.b = 0;
-		(GetComponent(typeof(Renderer)) as Renderer).material.color = color3;
+		GetComponent<Renderer>().material.color = color3;
 		colorCounter = 0;
 		health -= damage;
 		if (health <= 0)
 		{
-			int num = UnityEngine.Random.Range(1, 4);
-			if (num == 2)
+			int random = UnityEngine.Random.Range(1, 4);
+			if (random == 2)
 			{
 				Instantiate(heart, transform.position, Quaternion.Euler(0, 180, 0));
 			}
@@ -129,39 +124,35 @@ public class slider : MonoBehaviour
 			Instantiate(explosion, transform.position, Quaternion.Euler(0, 180, 0));
 			Destroy(gameObject);
 		}
-		(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = new Vector3(0, 0, 0);
+		GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
 		Instantiate(hurtAnim, transform.position, Quaternion.Euler(0, 180, 0));
 	}
 
 	public virtual void OnCollisionEnter(Collision other)
 	{
-		if (!((double)other.transform.position.x >= (double)(transform.position.x - 0.25f)))
+		if (!(other.transform.position.x >= transform.position.x - 0.25f))
 		{
-			int num = 8;
-			Vector3 velocity = (GetComponent(typeof(Rigidbody)) as Rigidbody).velocity;
-			velocity.x = (float)num;
-			(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity;
+			Vector3 velocity = GetComponent<Rigidbody>().velocity;
+			velocity.x = 8;
+			GetComponent<Rigidbody>().velocity = velocity;
 		}
-		if (!((double)other.transform.position.x <= (double)(transform.position.x + 0.25f)))
+		if (!(other.transform.position.x <= transform.position.x + 0.25f))
 		{
-			int num2 = -8;
-			Vector3 velocity2 = (GetComponent(typeof(Rigidbody)) as Rigidbody).velocity;
-			velocity2.x = (float)num2;
-			(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity2;
+			Vector3 velocity2 = GetComponent<Rigidbody>().velocity;
+			velocity2.x = -8;
+			GetComponent<Rigidbody>().velocity = velocity2;
 		}
-		if (!((double)other.transform.position.z >= (double)(transform.position.z - 0.25f)))
+		if (!(other.transform.position.z >= transform.position.z - 0.25f))
 		{
-			int num3 = 8;
-			Vector3 velocity3 = (GetComponent(typeof(Rigidbody)) as Rigidbody).velocity;
-			velocity3.z = (float)num3;
-			(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity3;
+			Vector3 velocity3 = GetComponent<Rigidbody>().velocity;
+			velocity3.z = 8;
+			GetComponent<Rigidbody>().velocity = velocity3;
 		}
-		if (!((double)other.transform.position.z <= (double)(transform.position.z + 0.25f)))
+		if (!(other.transform.position.z <= transform.position.z + 0.25f))
 		{
-			int num4 = -8;
-			Vector3 velocity4 = (GetComponent(typeof(Rigidbody)) as Rigidbody).velocity;
-			velocity4.z = (float)num4;
-			(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity4;
+			Vector3 velocity4 = GetComponent<Rigidbody>().velocity;
+			velocity4.z = -8;
+			GetComponent<Rigidbody>().velocity = velocity4;
 		}
 	}
 
@@ -169,33 +160,29 @@ public class slider : MonoBehaviour
 	{
 		if (other.tag == "weapon")
 		{
-			if (!((double)other.transform.position.x >= (double)(transform.position.x - 0.25f)))
+			if (!(other.transform.position.x >= transform.position.x - 0.25f))
 			{
-				int num = 12;
-				Vector3 velocity = (GetComponent(typeof(Rigidbody)) as Rigidbody).velocity;
-				velocity.x = (float)num;
-				(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity;
+				Vector3 velocity = GetComponent<Rigidbody>().velocity;
+				velocity.x = 12;
+				GetComponent<Rigidbody>().velocity = velocity;
 			}
-			if (!((double)other.transform.position.x <= (double)(transform.position.x + 0.25f)))
+			if (!(other.transform.position.x <= transform.position.x + 0.25f))
 			{
-				int num2 = -12;
-				Vector3 velocity2 = (GetComponent(typeof(Rigidbody)) as Rigidbody).velocity;
-				velocity2.x = (float)num2;
-				(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity2;
+				Vector3 velocity2 = GetComponent<Rigidbody>().velocity;
+				velocity2.x = -12;
+				GetComponent<Rigidbody>().velocity = velocity2;
 			}
-			if (!((double)other.transform.position.z >= (double)(transform.position.z - 0.25f)))
+			if (!(other.transform.position.z >= transform.position.z - 0.25f))
 			{
-				int num3 = 12;
-				Vector3 velocity3 = (GetComponent(typeof(Rigidbody)) as Rigidbody).velocity;
-				velocity3.z = (float)num3;
-				(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity3;
+				Vector3 velocity3 = GetComponent<Rigidbody>().velocity;
+				velocity3.z = 12;
+				GetComponent<Rigidbody>().velocity = velocity3;
 			}
-			if (!((double)other.transform.position.z <= (double)(transform.position.z + 0.25f)))
+			if (!(other.transform.position.z <= transform.position.z + 0.25f))
 			{
-				int num4 = -12;
-				Vector3 velocity4 = (GetComponent(typeof(Rigidbody)) as Rigidbody).velocity;
-				velocity4.z = (float)num4;
-				(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity4;
+				Vector3 velocity4 = GetComponent<Rigidbody>().velocity;
+				velocity4.z = -12;
+				GetComponent<Rigidbody>().velocity = velocity4;
 			}
 		}
 	}

@@ -79,141 +79,138 @@ public class stonemonster : MonoBehaviour
 			{
 				Vector3 vector3 = target.transform.position - transform.position;
 				vector3 = vector3.normalized;
-				(GetComponent(typeof(Rigidbody)) as Rigidbody).AddForce(vector3 * speed * 200 * Time.deltaTime);
+				GetComponent<Rigidbody>().AddForce(vector3 * speed * 200 * Time.deltaTime);
 			}
-			if (!((double)(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity.x <= 0.5f))
+			if (!(GetComponent<Rigidbody>().velocity.x <= 0.5f))
 			{
 				direction = 1;
-				if (!((double)counter <= (double)0) && !((double)counter >= (double)1) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != right1)
+				if (!(counter <= 0) && !(counter >= 1) && GetComponent<Renderer>().material.mainTexture != right1)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = right1;
+					GetComponent<Renderer>().material.mainTexture = right1;
 				}
-				if (!((double)counter <= (double)1) && !((double)counter >= (double)2) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != idleRight)
+				if (!(counter <= 1) && !(counter >= 2) && GetComponent<Renderer>().material.mainTexture != idleRight)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleRight;
+					GetComponent<Renderer>().material.mainTexture = idleRight;
 				}
-				if (!((double)counter <= (double)2) && !((double)counter >= (double)3) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != right2)
+				if (!(counter <= 2) && !(counter >= 3) && GetComponent<Renderer>().material.mainTexture != right2)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = right2;
+					GetComponent<Renderer>().material.mainTexture = right2;
 				}
-				if (!((double)counter <= (double)3) && !((double)counter >= (double)4) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != idleRight)
+				if (!(counter <= 3) && !(counter >= 4) && GetComponent<Renderer>().material.mainTexture != idleRight)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleRight;
+					GetComponent<Renderer>().material.mainTexture = idleRight;
 				}
-				if (!((double)counter <= (double)4))
+				if (!(counter <= 4))
 				{
 					counter = 0;
 				}
 			}
-			if (!((double)(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity.x >= -0.5f))
+			if (!(GetComponent<Rigidbody>().velocity.x >= -0.5f))
 			{
 				direction = 2;
-				if (!((double)counter <= (double)0) && !((double)counter >= (double)1) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != left1)
+				if (!(counter <= 0) && !(counter >= 1) && GetComponent<Renderer>().material.mainTexture != left1)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = left1;
+					GetComponent<Renderer>().material.mainTexture = left1;
 				}
-				if (!((double)counter <= (double)1) && !((double)counter >= (double)2) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != idleLeft)
+				if (!(counter <= 1) && !(counter >= 2) && GetComponent<Renderer>().material.mainTexture != idleLeft)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleLeft;
+					GetComponent<Renderer>().material.mainTexture = idleLeft;
 				}
-				if (!((double)counter <= (double)2) && !((double)counter >= (double)3) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != left2)
+				if (!(counter <= 2) && !(counter >= 3) && GetComponent<Renderer>().material.mainTexture != left2)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = left2;
+					GetComponent<Renderer>().material.mainTexture = left2;
 				}
-				if (!((double)counter <= (double)3) && !((double)counter >= (double)4) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != idleLeft)
+				if (!(counter <= 3) && !(counter >= 4) && GetComponent<Renderer>().material.mainTexture != idleLeft)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleLeft;
+					GetComponent<Renderer>().material.mainTexture = idleLeft;
 				}
-				if (!((double)counter <= (double)4))
+				if (!(counter <= 4))
 				{
 					counter = 0;
 				}
 			}
-			if (!((double)(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity.z <= 0.5f))
+			if (!(GetComponent<Rigidbody>().velocity.z <= 0.5f))
 			{
 				direction = 3;
-				if (!((double)counter <= (double)0) && !((double)counter >= (double)1) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != up1)
+				if (!(counter <= 0) && !(counter >= 1) && GetComponent<Renderer>().material.mainTexture != up1)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = up1;
+					GetComponent<Renderer>().material.mainTexture = up1;
 				}
-				if (!((double)counter <= (double)1) && !((double)counter >= (double)2) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != idleUp)
+				if (!(counter <= 1) && !(counter >= 2) && GetComponent<Renderer>().material.mainTexture != idleUp)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleUp;
+					GetComponent<Renderer>().material.mainTexture = idleUp;
 				}
-				if (!((double)counter <= (double)2) && !((double)counter >= (double)3) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != up2)
+				if (!(counter <= 2) && !(counter >= 3) && GetComponent<Renderer>().material.mainTexture != up2)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = up2;
+					GetComponent<Renderer>().material.mainTexture = up2;
 				}
-				if (!((double)counter <= (double)3) && !((double)counter >= (double)4) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != idleUp)
+				if (!(counter <= 3) && !(counter >= 4) && GetComponent<Renderer>().material.mainTexture != idleUp)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleUp;
+					GetComponent<Renderer>().material.mainTexture = idleUp;
 				}
-				if (!((double)counter <= (double)4))
+				if (!(counter <= 4))
 				{
 					counter = 0;
 				}
 			}
-			if (!((double)(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity.z >= -0.5f))
+			if (!(GetComponent<Rigidbody>().velocity.z >= -0.5f))
 			{
 				direction = 4;
-				if (!((double)counter <= (double)0) && !((double)counter >= (double)1) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != down1)
+				if (!(counter <= 0) && !(counter >= 1) && GetComponent<Renderer>().material.mainTexture != down1)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = down1;
+					GetComponent<Renderer>().material.mainTexture = down1;
 				}
-				if (!((double)counter <= (double)1) && !((double)counter >= (double)2) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != idleDown)
+				if (!(counter <= 1) && !(counter >= 2) && GetComponent<Renderer>().material.mainTexture != idleDown)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleDown;
+					GetComponent<Renderer>().material.mainTexture = idleDown;
 				}
-				if (!((double)counter <= (double)2) && !((double)counter >= (double)3) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != down2)
+				if (!(counter <= 2) && !(counter >= 3) && GetComponent<Renderer>().material.mainTexture != down2)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = down2;
+					GetComponent<Renderer>().material.mainTexture = down2;
 				}
-				if (!((double)counter <= (double)3) && !((double)counter >= (double)4) && (GetComponent(typeof(Renderer)) as Renderer).material.mainTexture != idleDown)
+				if (!(counter <= 3) && !(counter >= 4) && GetComponent<Renderer>().material.mainTexture != idleDown)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleDown;
+					GetComponent<Renderer>().material.mainTexture = idleDown;
 				}
-				if (!((double)counter <= (double)4))
+				if (!(counter <= 4))
 				{
 					counter = 0;
 				}
 			}
-			if ((GetComponent(typeof(Rigidbody)) as Rigidbody).velocity == new Vector3(0, 0, 0))
+			if (GetComponent<Rigidbody>().velocity == new Vector3(0, 0, 0))
 			{
 				if (direction == 1)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleRight;
+					GetComponent<Renderer>().material.mainTexture = idleRight;
 				}
 				if (direction == 2)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleLeft;
+					GetComponent<Renderer>().material.mainTexture = idleLeft;
 				}
 				if (direction == 3)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleUp;
+					GetComponent<Renderer>().material.mainTexture = idleUp;
 				}
 				if (direction == 4)
 				{
-					(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleDown;
+					GetComponent<Renderer>().material.mainTexture = idleDown;
 				}
 			}
 		}
-		if ((double)(GetComponent(typeof(Renderer)) as Renderer).material.color.g != (double)1)
+		if (GetComponent<Renderer>().material.color.g != 1)
 		{
 			colorCounter += Time.deltaTime;
-			if (!((double)colorCounter <= 0.25f))
+			if (!(colorCounter <= 0.25f))
 			{
-				int num = 1;
-				Color color = (GetComponent(typeof(Renderer)) as Renderer).material.color;
-				color.r = (float)num;
-				(GetComponent(typeof(Renderer)) as Renderer).material.color = color;
-				int num2 = 1;
-				Color color2 = (GetComponent(typeof(Renderer)) as Renderer).material.color;
-				color2.g = (float)num2;
-				(GetComponent(typeof(Renderer)) as Renderer).material.color = color2;
-				int num3 = 1;
-				Color color3 = (GetComponent(typeof(Renderer)) as Renderer).material.color;
-				color3.b = (float)num3;
-				(GetComponent(typeof(Renderer)) as Renderer).material.color = color3;
+				Color color = GetComponent<Renderer>().material.color;
+				color.r = 1;
+				GetComponent<Renderer>().material.color = color;
+				Color color2 = GetComponent<Renderer>().material.color;
+				color2.g = 1;
+				GetComponent<Renderer>().material.color = color2;
+				Color color3 = GetComponent<Renderer>().material.color;
+				color3.b = 1;
+				GetComponent<Renderer>().material.color = color3;
 			}
 		}
 	}
@@ -222,23 +219,22 @@ public class stonemonster : MonoBehaviour
 	{
 		if (isAlive == true)
 		{
-			(GetComponent(typeof(AudioSource)) as AudioSource).PlayOneShot(hurtSound);
-			int num2 = 1;
-			Color color = (GetComponent(typeof(Renderer)) as Renderer).material.color;
-			color.r = (float)num2;
-			(GetComponent(typeof(Renderer)) as Renderer).material.color = color;
-			Color color2 = (GetComponent(typeof(Renderer)) as Renderer).material.color;
+			GetComponent<AudioSource>().PlayOneShot(hurtSound);
+			Color color = GetComponent<Renderer>().material.color;
+			color.r = 1;
+			GetComponent<Renderer>().material.color = color;
+			Color color2 = GetComponent<Renderer>().material.color;
 			color2.g = 0.5f;
-			(GetComponent(typeof(Renderer)) as Renderer).material.color = color2;
-			Color color3 = (GetComponent(typeof(Renderer)) as Renderer).material.color;
+			GetComponent<Renderer>().material.color = color2;
+			Color color3 = GetComponent<Renderer>().material.color;
 			color3.b = 0.5f;
-			(GetComponent(typeof(Renderer)) as Renderer).material.color = color3;
+			GetComponent<Renderer>().material.color = color3;
 			colorCounter = 0;
 			health -= damage;
 			if (health <= 0)
 			{
-				int num = UnityEngine.Random.Range(1, 4);
-				if (num == 2)
+				int random = UnityEngine.Random.Range(1, 4);
+				if (random == 2)
 				{
 					Instantiate(heart, transform.position, Quaternion.Euler(0, 180, 0));
 				}
@@ -249,7 +245,7 @@ public class stonemonster : MonoBehaviour
 				Instantiate(explosion, transform.position, Quaternion.Euler(0, 180, 0));
 				Destroy(gameObject);
 			}
-			(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = new Vector3(0, 0, 0);
+			GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
 		}
 	}
 
@@ -257,9 +253,9 @@ public class stonemonster : MonoBehaviour
 	{
 		if (other.collider.tag == "Player" && !isAlive || other.collider.tag == "weapon" && !isAlive)
 		{
-			(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleDown;
+			GetComponent<Renderer>().material.mainTexture = idleDown;
 			yield return new WaitForSeconds(0.5f);
-			(GetComponent(typeof(Rigidbody)) as Rigidbody).isKinematic = false;
+			GetComponent<Rigidbody>().isKinematic = false;
 			isAlive = true;
 		}
 	}
@@ -268,41 +264,37 @@ public class stonemonster : MonoBehaviour
 	{
 		if (isAlive == true && other.tag == "weapon")
 		{
-			if (!((double)other.transform.position.x >= (double)(transform.position.x - 0.25f)))
+			if (!(other.transform.position.x >= transform.position.x - 0.25f))
 			{
-				int num = 12;
-				Vector3 velocity = (GetComponent(typeof(Rigidbody)) as Rigidbody).velocity;
-				velocity.x = (float)num;
-				(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity;
+				Vector3 velocity = GetComponent<Rigidbody>().velocity;
+				velocity.x = 12;
+				GetComponent<Rigidbody>().velocity = velocity;
 			}
-			if (!((double)other.transform.position.x <= (double)(transform.position.x + 0.25f)))
+			if (!(other.transform.position.x <= transform.position.x + 0.25f))
 			{
-				int num2 = -12;
-				Vector3 velocity2 = (GetComponent(typeof(Rigidbody)) as Rigidbody).velocity;
-				velocity2.x = (float)num2;
-				(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity2;
+				Vector3 velocity2 = GetComponent<Rigidbody>().velocity;
+				velocity2.x = -12;
+				GetComponent<Rigidbody>().velocity = velocity2;
 			}
-			if (!((double)other.transform.position.z >= (double)(transform.position.z - 0.25f)))
+			if (!(other.transform.position.z >= transform.position.z - 0.25f))
 			{
-				int num3 = 12;
-				Vector3 velocity3 = (GetComponent(typeof(Rigidbody)) as Rigidbody).velocity;
-				velocity3.z = (float)num3;
-				(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity3;
+				Vector3 velocity3 = GetComponent<Rigidbody>().velocity;
+				velocity3.z = 12;
+				GetComponent<Rigidbody>().velocity = velocity3;
 			}
-			if (!((double)other.transform.position.z <= (double)(transform.position.z + 0.25f)))
+			if (!(other.transform.position.z <= transform.position.z + 0.25f))
 			{
-				int num4 = -12;
-				Vector3 velocity4 = (GetComponent(typeof(Rigidbody)) as Rigidbody).velocity;
-				velocity4.z = (float)num4;
-				(GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = velocity4;
+				Vector3 velocity4 = GetComponent<Rigidbody>().velocity;
+				velocity4.z = -12;
+				GetComponent<Rigidbody>().velocity = velocity4;
 			}
 			Instantiate(hurtAnim, transform.position, Quaternion.Euler(0, 180, 0));
 		}
 		if (!isAlive && other.tag == "weapon")
 		{
-			(GetComponent(typeof(Renderer)) as Renderer).material.mainTexture = idleDown;
+			GetComponent<Renderer>().material.mainTexture = idleDown;
 			yield return new WaitForSeconds(0.5f);
-			(GetComponent(typeof(Rigidbody)) as Rigidbody).isKinematic = false;
+			GetComponent<Rigidbody>().isKinematic = false;
 			isAlive = true;
 		}
 	}

@@ -40,9 +40,7 @@ public class swooper : MonoBehaviour
 
 	public swooper() : base()
 	{
-		float num = default(float);
-		num = 2f;
-		health = (int)num;
+		health = 2;
 	}
 
 	public virtual void Start()
@@ -81,11 +79,9 @@ public class swooper : MonoBehaviour
 			{
 				Vector3 a = target.transform.position - transform.position;
 				Vector3 vector = a.normalized;
-				int x = -8;
 				Vector3 velocity = GetComponent<Rigidbody>().velocity;
-				float num = default(float);
-				velocity.x = (num = (float)x);
-				Vector3 vector2 = (GetComponent<Rigidbody>().velocity = velocity);
+				velocity.x = -8;
+				GetComponent<Rigidbody>().velocity = velocity;
 			}
 		}
 		if (GetComponent<Renderer>().material.color.g != 1f)
@@ -93,21 +89,15 @@ public class swooper : MonoBehaviour
 			colorCounter += Time.deltaTime;
 			if (!(colorCounter <= 1f / 8f))
 			{
-				int r = 1;
 				Color color = GetComponent<Renderer>().material.color;
-				float num2 = default(float);
-				color.r = (num2 = (float)r);
-				Color color2 = (GetComponent<Renderer>().material.color = color);
-				int g = 1;
+				color.r = 1;
+				GetComponent<Renderer>().material.color = color;
+				Color color2 = GetComponent<Renderer>().material.color;
+				color2.g = 1;
+				GetComponent<Renderer>().material.color = color2;
 				Color color3 = GetComponent<Renderer>().material.color;
-				float num3 = default(float);
-				color3.g = (num3 = (float)g);
-				Color color4 = (GetComponent<Renderer>().material.color = color3);
-				int b = 1;
-				Color color5 = GetComponent<Renderer>().material.color;
-				float num4 = default(float);
-				color5.b = (num4 = (float)b);
-				Color color6 = (GetComponent<Renderer>().material.color = color5);
+				color3.b = 1;
+				GetComponent<Renderer>().material.color = color3;
 			}
 		}
 	}
@@ -115,32 +105,25 @@ public class swooper : MonoBehaviour
 	public virtual void takeDamage(int damage)
 	{
 		GetComponent<AudioSource>().PlayOneShot(hurtSound);
-		int num = default(int);
-		int b = 1;
 		Color color = GetComponent<Renderer>().material.color;
-		float num2 = default(float);
-		color.r = (num2 = (float)b);
-		Color color2 = (GetComponent<Renderer>().material.color = color);
-		int b2 = 0;
+		color.r = 1;
+		GetComponent<Renderer>().material.color = color;
+		Color color2 = GetComponent<Renderer>().material.color;
+		color2.g = 0;
+		GetComponent<Renderer>().material.color = color2;
 		Color color3 = GetComponent<Renderer>().material.color;
-		float num3 = default(float);
-		color3.g = (num3 = (float)b2);
-		Color color4 = (GetComponent<Renderer>().material.color = color3);
-		int b3 = 0;
-		Color color5 = GetComponent<Renderer>().material.color;
-		float num4 = default(float);
-		color5.b = (num4 = (float)b3);
-		Color color6 = (GetComponent<Renderer>().material.color = color5);
+		color3.b = 0;
+		GetComponent<Renderer>().material.color = color3;
 		colorCounter = 0f;
 		health = health - damage;
 		if (health <= 0)
 		{
-			num = UnityEngine.Random.Range(1, 4);
-			if (num == 2)
+			int random = UnityEngine.Random.Range(1, 4);
+			if (random == 2)
 			{
 				UnityEngine.Object.Instantiate(heart, transform.position, Quaternion.Euler(0f, 180f, 0f));
 			}
-			if (num != 2)
+			if (random != 2)
 			{
 				UnityEngine.Object.Instantiate(gem, transform.position, Quaternion.Euler(0f, 180f, 0f));
 			}
@@ -155,35 +138,27 @@ public class swooper : MonoBehaviour
 	{
 		if (!(other.transform.position.x >= transform.position.x - 0.25f))
 		{
-			int x = 8;
 			Vector3 velocity = GetComponent<Rigidbody>().velocity;
-			float num = default(float);
-			velocity.x = (num = (float)x);
-			Vector3 vector = (GetComponent<Rigidbody>().velocity = velocity);
+			velocity.x = 8;
+			GetComponent<Rigidbody>().velocity = velocity;
 		}
 		if (!(other.transform.position.x <= transform.position.x + 0.25f))
 		{
-			int x2 = -8;
 			Vector3 velocity2 = GetComponent<Rigidbody>().velocity;
-			float num2 = default(float);
-			velocity2.x = (num2 = (float)x2);
-			Vector3 vector2 = (GetComponent<Rigidbody>().velocity = velocity2);
+			velocity2.x = -8;
+			GetComponent<Rigidbody>().velocity = velocity2;
 		}
 		if (!(other.transform.position.z >= transform.position.z - 0.25f))
 		{
-			int z = 8;
 			Vector3 velocity3 = GetComponent<Rigidbody>().velocity;
-			float num3 = default(float);
-			velocity3.z = (num3 = (float)z);
-			Vector3 vector3 = (GetComponent<Rigidbody>().velocity = velocity3);
+			velocity3.z = 8;
+			GetComponent<Rigidbody>().velocity = velocity3;
 		}
 		if (!(other.transform.position.z <= transform.position.z + 0.25f))
 		{
-			int z2 = -8;
 			Vector3 velocity4 = GetComponent<Rigidbody>().velocity;
-			float num4 = default(float);
-			velocity4.z = (num4 = (float)z2);
-			Vector3 vector4 = (GetComponent<Rigidbody>().velocity = velocity4);
+			velocity4.z = -8;
+			GetComponent<Rigidbody>().velocity = velocity4;
 		}
 	}
 

@@ -97,8 +97,8 @@ public class playerhealth_BACKUP_WORKING_WITH_NO_CONTINUES : MonoBehaviour
 		}
 		if (transform.position.y < -9999f)
 		{
-			string text = Application.loadedLevelName;
-			Application.LoadLevel(text);
+			string lvlName = Application.loadedLevelName;
+			Application.LoadLevel(lvlName);
 		}
 	}
 

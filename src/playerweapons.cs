@@ -51,7 +51,6 @@ public class playerweapons : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		bulletCounter += Time.deltaTime;
 		if (GetComponent<Rigidbody>().velocity.x > 0.5f)
 		{
@@ -61,7 +60,7 @@ public class playerweapons : MonoBehaviour
 		{
 			direction = false;
 		}
-		if (direction == flag)
+		if (direction)
 		{
 			if (bulletPos != 0.5f)
 			{
@@ -84,17 +83,17 @@ public class playerweapons : MonoBehaviour
 		int length = touches.Length;
 		while (i < length)
 		{
-			if (touches[i].position.x > (float)(Screen.width / 2) && touches[i].position.x < (float)(Screen.width / 4 * 3) && touches[i].position.y < (float)(Screen.height / 3) && bulletCounter > fireRate)
+			if (touches[i].position.x > Screen.width / 2 && touches[i].position.x < Screen.width / 4 * 3 && touches[i].position.y < Screen.height / 3 && bulletCounter > fireRate)
 			{
 				GameObject bullet = (GameObject)UnityEngine.Object.Instantiate(currentBullet, transform.position + new Vector3(bulletPos, -0.25f, 0.01f), Quaternion.Euler(0f, 180f, 0f));
 				GetComponent<AudioSource>().PlayOneShot(bulletSound);
-				if (direction == flag)
+				if (direction)
 				{
 					bullet.transform.GetComponent<Rigidbody>().velocity = new Vector3(bulletSpeed, bullet.transform.GetComponent<Rigidbody>().velocity.y, bullet.transform.GetComponent<Rigidbody>().velocity.z);
 				}
 				else
 				{
-					bullet.transform.GetComponent<Rigidbody>().velocity = new Vector3(0f - bulletSpeed, bullet.transform.GetComponent<Rigidbody>().velocity.y, bullet.transform.GetComponent<Rigidbody>().velocity.z);
+					bullet.transform.GetComponent<Rigidbody>().velocity = new Vector3(-bulletSpeed, bullet.transform.GetComponent<Rigidbody>().velocity.y, bullet.transform.GetComponent<Rigidbody>().velocity.z);
 				}
 				bulletCounter = 0f;
 			}
@@ -113,9 +112,8 @@ public class playerweapons : MonoBehaviour
 		{
 			UnityEngine.Object.Destroy(other.gameObject);
 			GetComponent<AudioSource>().PlayOneShot(gempickupSound);
-			float num = PlayerPrefs.GetFloat("weaponset") + 1f;
-			weaponSet = num;
-			PlayerPrefs.SetFloat("weaponset", num);
+			weaponSet = PlayerPrefs.GetFloat("weaponset") + 1f;
+			PlayerPrefs.SetFloat("weaponset", weaponSet);
 			Start();
 		}
 	}

@@ -63,7 +63,6 @@ public class shooter : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		distance = target.transform.position.x - transform.position.x;
 		ydistance = target.transform.position.y - transform.position.y;
 		if (!(distance >= 0f))
@@ -103,7 +102,7 @@ public class shooter : MonoBehaviour
 						counter = 0f;
 					}
 				}
-				if (direction == flag)
+				if (direction)
 				{
 					GetComponent<Rigidbody>().velocity = new Vector3(6f, GetComponent<Rigidbody>().velocity.y, GetComponent<Rigidbody>().velocity.z);
 					if (counter > 0f && GetComponent<Renderer>().material.mainTexture != right1)
@@ -146,7 +145,6 @@ public class shooter : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		int num = default(int);
 		if (other.tag == "weapon")
 		{
 			GetComponent<AudioSource>().PlayOneShot(hurtSound);
@@ -162,8 +160,8 @@ public class shooter : MonoBehaviour
 			if (health <= 0)
 			{
 				UnityEngine.Object.Instantiate(deathAnim, transform.position, Quaternion.Euler(0f, 180f, 0f));
-				num = UnityEngine.Random.Range(1, 4);
-				if (num == 2)
+				int random = UnityEngine.Random.Range(1, 4);
+				if (random == 2)
 				{
 					UnityEngine.Object.Instantiate(heartDrop, transform.position, Quaternion.Euler(0f, 180f, 0f));
 				}
@@ -174,13 +172,12 @@ public class shooter : MonoBehaviour
 
 	public virtual IEnumerator shootBullet()
 	{
-		bool flag = true;
 		GetComponent<Rigidbody>().velocity = new Vector3(0f, GetComponent<Rigidbody>().velocity.y, GetComponent<Rigidbody>().velocity.z);
 		shooting = true;
 		float shotPos = 0f;
 		float bulletAngle = 0f;
 		float bulletVelocity = 0f;
-		if (direction == flag)
+		if (direction)
 		{
 			GetComponent<Renderer>().material.mainTexture = shootRight;
 			shotPos = 0.5f;

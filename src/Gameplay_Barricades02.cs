@@ -23,12 +23,12 @@ public class Gameplay_Barricades02 : MonoBehaviour
             {
                 // Integer arguments pick the int overload of Random.Range, so x is a whole number
                 // from 255 to 424.
-                Vector3 sploerty = new Vector3(UnityEngine.Random.Range(255, 425), 50f, UnityEngine.Random.Range(0f, 0f));
-                Instantiate(prefab, sploerty, this.transform.rotation);
+                Vector3 position = new Vector3(UnityEngine.Random.Range(255, 425), 50f, UnityEngine.Random.Range(0f, 0f));
+                Instantiate(prefab, position, this.transform.rotation);
                 for (int i1=0; i1<1; i1++)
                 {
-                    Vector3 sploerty1 = new Vector3(UnityEngine.Random.Range(255, 425), 70f, UnityEngine.Random.Range(0f, 0f));
-                    Instantiate(prefab, sploerty1, this.transform.rotation);
+                    Vector3 position2 = new Vector3(UnityEngine.Random.Range(255, 425), 70f, UnityEngine.Random.Range(0f, 0f));
+                    Instantiate(prefab, position2, this.transform.rotation);
                 }
                   }
           }

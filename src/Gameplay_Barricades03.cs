@@ -23,12 +23,12 @@ public class Gameplay_Barricades03 : MonoBehaviour
             {
                 // Integer arguments use the int overload of Random.Range, which excludes the
                 // maximum, so x runs from 445 to 624.
-                Vector3 sploerty = new Vector3(UnityEngine.Random.Range(445, 625), 50f, UnityEngine.Random.Range(0f, 0f));
-                Instantiate(prefab, sploerty, this.transform.rotation);
+                Vector3 position = new Vector3(UnityEngine.Random.Range(445, 625), 50f, UnityEngine.Random.Range(0f, 0f));
+                Instantiate(prefab, position, this.transform.rotation);
                 for (int i1=0; i1<1; i1++)
                 {
-                    Vector3 sploerty1 = new Vector3(UnityEngine.Random.Range(445, 625), 70f, UnityEngine.Random.Range(0f, 0f));
-                    Instantiate(prefab, sploerty1, this.transform.rotation);
+                    Vector3 position2 = new Vector3(UnityEngine.Random.Range(445, 625), 70f, UnityEngine.Random.Range(0f, 0f));
+                    Instantiate(prefab, position2, this.transform.rotation);
                 }
                   }
           }

@@ -21,8 +21,8 @@ public class Gameplay_Gold_Intro : MonoBehaviour
         {
             for (int i = 0; i < 1; i++)
             {
-                Vector3 sploerty = new Vector3(UnityEngine.Random.Range(150, 225), 42f, UnityEngine.Random.Range(0f, 0f));
-                Instantiate(prefab, sploerty, this.transform.rotation);
+                Vector3 position = new Vector3(UnityEngine.Random.Range(150, 225), 42f, UnityEngine.Random.Range(0f, 0f));
+                Instantiate(prefab, position, this.transform.rotation);
                   }
           }
     }

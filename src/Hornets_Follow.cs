@@ -38,7 +38,6 @@ public class Hornets_Follow : UnityEngine.MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool TRUE = true;
 		distance = this.target.transform.position.x - this.transform.position.x;
 		ydistance = this.target.transform.position.y - this.transform.position.y;
 		if ( this.distance >= 0 )
@@ -57,7 +56,7 @@ public class Hornets_Follow : UnityEngine.MonoBehaviour
 		}
 		if ( this.target.transform.position.x > this.transform.position.x )
 		{
-			this.direction = TRUE;
+			this.direction = true;
 		}
 		if ( this.target.transform.position.x < this.transform.position.x )
 		{
@@ -66,7 +65,7 @@ public class Hornets_Follow : UnityEngine.MonoBehaviour
 		if ( this.distance < 160 && this.ydistance < 80 )
 		{
 			counter += UnityEngine.Time.deltaTime * frameRate;
-			if ( this.direction == TRUE )
+			if ( this.direction )
 			{
 				if ( this.counter > 0 && ((( this.GetComponent<UnityEngine.Renderer>().material.mainTexture == this.right1 )?1:0)) == 0 )
 				{

@@ -19,8 +19,7 @@ public class camerafollow : MonoBehaviour
     public virtual void Update()
 	{
 		if (cam == null) return;
-		bool big = true;
-		if(followHorizontal == big)
+		if(followHorizontal)
 		{
 			if(cam.transform.position.x >= transform.position.x + deadZone)
 			{
@@ -37,7 +36,7 @@ public class camerafollow : MonoBehaviour
 				cam.transform.position = position2;
 			}
 		}
-		if(followVertical == big)
+		if(followVertical)
 		{
 			if(cam.transform.position.y >= transform.position.y + VerticalDeadZone)
 			{

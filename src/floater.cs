@@ -27,7 +27,6 @@ public class floater : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		bool big = true;
 		distance = target.transform.position.x - transform.position.x;
 		ydistance = target.transform.position.y - transform.position.y;
 		if(distance < 0)
@@ -43,7 +42,7 @@ public class floater : MonoBehaviour
 		if (distance < 160 && ydistance < 80)
 		{
             counter += Time.deltaTime * frameRate;
-            if (direction == big)
+            if (direction)
             {
                 if (counter > 0)
                 {

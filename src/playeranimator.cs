@@ -33,7 +33,6 @@ public class playeranimator : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool bgo = true;
 		this.counter += Time.deltaTime * this.frameRate;
 		if (!(this.GetComponent<Rigidbody>().velocity.x <= 0.25f))
 		{
@@ -44,14 +43,14 @@ public class playeranimator : MonoBehaviour
 		}
 		if (!(this.GetComponent<Rigidbody>().velocity.x >= -0.25f))
 		{
-			if (this.direction == bgo)
+			if (this.direction)
 			{
 				this.direction = false;
 			}
 		}
 		if (!(this.GetComponent<Rigidbody>().velocity.x >= 0.25f) && !(this.GetComponent<Rigidbody>().velocity.x <= -0.25f) && !(this.GetComponent<Rigidbody>().velocity.y >= 0.25f) && !(this.GetComponent<Rigidbody>().velocity.y <= -0.25f))
 		{
-			if (this.GetComponent<Renderer>().material.mainTexture != this.idleRight && this.direction == bgo)
+			if (this.GetComponent<Renderer>().material.mainTexture != this.idleRight && this.direction)
 			{
 				this.GetComponent<Renderer>().material.mainTexture = this.idleRight;
 			}
@@ -62,7 +61,7 @@ public class playeranimator : MonoBehaviour
 		}
 		if (!(this.GetComponent<Rigidbody>().velocity.y >= 6))
 		{
-			if (this.direction == bgo && this.GetComponent<Renderer>().material.mainTexture != this.jumpDownRight1)
+			if (this.direction && this.GetComponent<Renderer>().material.mainTexture != this.jumpDownRight1)
 			{
 				this.GetComponent<Renderer>().material.mainTexture = this.jumpDownRight1;
 			}
@@ -73,7 +72,7 @@ public class playeranimator : MonoBehaviour
 		}
 		if (!(this.GetComponent<Rigidbody>().velocity.y <= 8))
 		{
-			if (this.direction == bgo && this.GetComponent<Renderer>().material.mainTexture != this.jumpUpRight1)
+			if (this.direction && this.GetComponent<Renderer>().material.mainTexture != this.jumpUpRight1)
 			{
 				this.GetComponent<Renderer>().material.mainTexture = this.jumpUpRight1;
 			}
@@ -84,7 +83,7 @@ public class playeranimator : MonoBehaviour
 		}
 		if (!(this.GetComponent<Rigidbody>().velocity.y <= 12))
 		{
-			if (this.direction == bgo && this.GetComponent<Renderer>().material.mainTexture != this.RunUp30)
+			if (this.direction && this.GetComponent<Renderer>().material.mainTexture != this.RunUp30)
 			{
 				this.GetComponent<Renderer>().material.mainTexture = this.RunUp30;
 			}
@@ -95,7 +94,7 @@ public class playeranimator : MonoBehaviour
 		}
 		if (!(this.GetComponent<Rigidbody>().velocity.y >= 0))
 		{
-			if (this.direction == bgo && this.GetComponent<Renderer>().material.mainTexture != this.idleRight)
+			if (this.direction && this.GetComponent<Renderer>().material.mainTexture != this.idleRight)
 			{
 				this.GetComponent<Renderer>().material.mainTexture = this.idleRight;
 			}
@@ -106,7 +105,7 @@ public class playeranimator : MonoBehaviour
 		}
 		if (!(this.GetComponent<Rigidbody>().velocity.y >= -8))
 		{
-			if (this.direction == bgo && this.GetComponent<Renderer>().material.mainTexture != this.RunDown15)
+			if (this.direction && this.GetComponent<Renderer>().material.mainTexture != this.RunDown15)
 			{
 				this.GetComponent<Renderer>().material.mainTexture = this.RunDown15;
 			}
@@ -117,7 +116,7 @@ public class playeranimator : MonoBehaviour
 		}
 		if (!(this.GetComponent<Rigidbody>().velocity.y >= -12))
 		{
-			if (this.direction == bgo && this.GetComponent<Renderer>().material.mainTexture != this.RunDown30)
+			if (this.direction && this.GetComponent<Renderer>().material.mainTexture != this.RunDown30)
 			{
 				this.GetComponent<Renderer>().material.mainTexture = this.RunDown30;
 			}

@@ -36,7 +36,6 @@ public class playercontrolsAlmostPerfect : MonoBehaviour
 
     public virtual void Update()
     {
-        bool active = true;
         jumpCounter += Time.deltaTime;
         if (Physics.Raycast(transform.position - new Vector3(0f, 0.25f, 0f), new Vector3(0f, -1f, 0f), out hit) && hit.transform.tag == "track" && hit.distance < 1.34f) onGround = true;
         if (Input.GetKey("a") || Input.GetKey("d") || Input.GetKey("left") || Input.GetKey("right"))
@@ -92,7 +91,7 @@ public class playercontrolsAlmostPerfect : MonoBehaviour
                 maxSpeed.x = 26;
                 GetComponent<Rigidbody>().velocity = maxSpeed;
             }
-            if (Physics.Raycast(transform.position - new Vector3(0f, 0.25f, 0f), new Vector3(0f, -1f, 0f), out hit) && !(hit.distance >= 1.34f) && !(hit.distance >= 1.34f) && Input.GetKey("space") && onGround == active)
+            if (Physics.Raycast(transform.position - new Vector3(0f, 0.25f, 0f), new Vector3(0f, -1f, 0f), out hit) && !(hit.distance >= 1.34f) && !(hit.distance >= 1.34f) && Input.GetKey("space") && onGround)
             {
                 Vector3 jump = GetComponent<Rigidbody>().velocity;
                 jump.y = 17;
@@ -106,7 +105,7 @@ public class playercontrolsAlmostPerfect : MonoBehaviour
                     isJumping = true;
                 }
             }
-            if (isJumping == active && (Input.GetKey("space") || Input.GetKey("p")))
+            if (isJumping && (Input.GetKey("space") || Input.GetKey("p")))
             {
                 Vector3 doubleJump = GetComponent<Rigidbody>().velocity;
                 doubleJump.y = 22;
@@ -127,7 +126,7 @@ public class playercontrolsAlmostPerfect : MonoBehaviour
                 {
                     if (!(touch.position.x >= Screen.width / 1) && !(touch.position.y >= Screen.height / 1.05f))
                     {
-                        if (Physics.Raycast(transform.position - new Vector3(0f, 0.25f, 0f), new Vector3(0f, -1f, 0f), out hit) && !(hit.distance >= 1.34f) && !(hit.distance >= 1.34f) && onGround == active)
+                        if (Physics.Raycast(transform.position - new Vector3(0f, 0.25f, 0f), new Vector3(0f, -1f, 0f), out hit) && !(hit.distance >= 1.34f) && !(hit.distance >= 1.34f) && onGround)
                         {
                             Vector3 touchJump = GetComponent<Rigidbody>().velocity;
                             touchJump.y = 17;
@@ -140,12 +139,12 @@ public class playercontrolsAlmostPerfect : MonoBehaviour
                                 jumpCounter = 0;
                             }
                         }
-                        if (isJumping == active && !onGround && Input.touchCount == 1 && isJumping == active)
+                        if (isJumping && !onGround && Input.touchCount == 1 && isJumping)
                         {
                             Vector3 touchDoubleJump = GetComponent<Rigidbody>().velocity;
                             touchDoubleJump.y = 22;
                             GetComponent<Rigidbody>().velocity = touchDoubleJump;
-                            if (!(jumpCounter <= 0.3f) && (!(hit.distance <= 1.35f) || hit.transform == null) && isJumping == active)
+                            if (!(jumpCounter <= 0.3f) && (!(hit.distance <= 1.35f) || hit.transform == null) && isJumping)
                             {
                                 GetComponent<AudioSource>().PlayOneShot(jumpSound, 2f);
                                 GetComponent<AudioSource>().PlayOneShot(jumpTwiceSound, 0.65f);

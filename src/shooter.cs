@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using UnityEngine;
 
+[Serializable]
 public class shooter : MonoBehaviour
 {
 	public AudioClip hurtSound;
